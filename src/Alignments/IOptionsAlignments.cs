@@ -1,0 +1,7 @@
+namespace Rendario.Applications.SAL.Alignments
+{
+    public interface IOptionsAlignments
+    {
+        ICapProbeAlignments CapProbeAlignments { get; }
+    }
+}

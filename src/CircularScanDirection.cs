@@ -1,0 +1,16 @@
+using System.Xml.Serialization;
+
+namespace Rendario.Applications.SAL
+{
+    /// <summary>
+    /// Values are implicit; adding members only at the end keeps stored values stable.
+    /// </summary>
+    public enum CircularScanDirection
+    {
+        OuterToInner,
+
+        InnerToOuter,
+
+        DynamicInnerToOuter
+    }
+}

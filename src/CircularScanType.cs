@@ -1,0 +1,11 @@
+namespace Rendario.Applications.SAL
+{
+    /// <summary>
+    /// Values are implicit; adding members only at the end keeps stored values stable.
+    /// </summary>
+    public enum CircularScanType
+    {
+        Circular,
+        Serpentine
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Windows;
+using Rendario.Common.Quantities;
+
+namespace Rendario.Applications.SAL.Imaging
+{
+  [Serializable]
+  public class ImageGrabSettingsFile : ImageGrabSettings
+  {
+    public ImageGrabSettingsFile(ScanResolution scanResolution, Time dwellTime, int numberOfFrames, DciStrategy dciStrategy,
+      Rect reducedAreaRegion, Rect regionOfInterestDriftCorrection, bool stretchHistogram, string fileName)
+      : base(scanResolution, dwellTime, numberOfFrames, dciStrategy, reducedAreaRegion, regionOfInterestDriftCorrection, stretchHistogram)
+    {
+      FileName = fileName;
+    }
+
+    public ImageGrabSettingsFile(ScanResolution scanResolution, Time dwellTime, int numberOfFrames, DciStrategy dciStrategy, string fileName)
+      : this(scanResolution, dwellTime, numberOfFrames, dciStrategy, Rect.Empty, Rect.Empty, false, fileName)
+    {
+    }
+
+    public string FileName { get; set; }
+
+    public ImageGrabSettingsFile(ScanResolution scanResolution, Time dwellTime, int numberOfFrames, string fileName)
+      : this(scanResolution, dwellTime, numberOfFrames, DciStrategy.DCFA, fileName)
+    {
+    }
+
+    /// <summary>
+    /// Only resolution, dwell and frames are taken from settings. All other grab options take
+    /// defaults.
+    /// </summary>
+    public ImageGrabSettingsFile(ImageGrabSettings settings, string fileName)
+      : base(settings.ScanResolution, settings.DwellTime, settings.NumberOfFrames)
+    {
+      FileName = fileName;
+    }
+
+    public ImageGrabSettingsFile()
+    {
+    }
+
+    public override string ToString()
+    {
+      return string.Format("{0}, File Name: {1} ", base.ToString(), FileName);
+    }
+
+    #region ICloneable Members
+
+    /// <summary>
+    /// ICloneable implementation
+    /// </summary>
+    /// <returns></returns>
+    public new object Clone()
+    {
+      // Goes through the settings overload, so only resolution, dwell, frames and the file name
+      // survive. 'new' means a call through a base reference runs the base Clone.
+      return new ImageGrabSettingsFile(this, FileName);
+    }
+    #endregion
+  }
+}

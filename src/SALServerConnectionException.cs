@@ -1,0 +1,48 @@
+using Rendario.Applications.SAL.Infrastructure;
+using System;
+using System.Runtime.Serialization;
+
+namespace Rendario.Applications.SAL
+{
+    /// <summary>
+    /// The SALServerConnectionException class provides details to errors associated with failed connections.
+    /// </summary>
+    [Serializable]                                              
+    public class SALServerConnectionException : SALException
+    {
+        /// <summary>
+        /// Initializes the <c>SALServerConnectionException</c> class.
+        /// </summary>
+        public SALServerConnectionException() : base() 
+        {
+        }
+
+        /// <summary>
+        /// Initializes the <c>SALServerConnectionException</c> class.
+        /// </summary>
+        /// <param name="description">A message about the exception.</param>
+        public SALServerConnectionException(string description)
+            : base(description)
+        {
+        }
+
+        /// <summary>
+        /// Initializes the <c>SALServerConnectionException</c> class.
+        /// </summary>
+        /// <param name="description">A message about the exception.</param>
+        /// <param name="innerException">The exception that is the cause of the current exception. </param>
+        public SALServerConnectionException(string description, Exception innerException)
+            : base(description, innerException)
+        {
+        }
+
+        /// <summary>
+        /// Initializes the <c>SALServerConnectionException</c> class.
+        /// </summary>
+        /// <param name="info">The <see cref="SerializationInfo"/> that holds the serialized object data about the exception being thrown.</param>
+        /// <param name="context">The <see cref="StreamingContext"/> that contains contextual information about the source or destination.</param>
+        protected SALServerConnectionException(SerializationInfo info, StreamingContext context) : base(info, context)
+        { 
+        }
+    }
+}

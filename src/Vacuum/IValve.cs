@@ -1,0 +1,17 @@
+namespace Rendario.Applications.SAL.Vacuum
+{
+    /// <summary>
+    /// Internal valve control with one action per command. The service-view IVacuumValve builds on
+    /// it and adds a state.
+    /// </summary>
+    internal interface IValve
+    {
+        /// <summary>
+        /// Each action is a separate IAction so that it can be run on its own.
+        /// </summary>
+        IAction Close { get; }
+        IAction Open { get; }
+        IAction LockOpened { get; }
+        IAction UnLockOpened { get; }
+    }
+}
