@@ -2,7 +2,6 @@ namespace Rendario.Applications.SAL.InstrumentServices
 {
     using Rendario.Applications.SAL;
     using Rendario.Applications.SAL.SharedDataTypes;
-    using Rendario.Common.Tutor.App.MsgServices.DataProcessing;
     using System.Collections.Generic;
 
     /// <summary>

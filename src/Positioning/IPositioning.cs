@@ -5,11 +5,9 @@ using Rendario.Applications.SAL.Remote;
 using Rendario.Applications.SAL.RemoteMicroscopeRequest.Schema;
 using Rendario.Applications.SAL.RetractableDevices;
 using Rendario.Applications.SAL.SharedDataTypes;
-using Rendario.Applications.SAL.Specimen;
 using Rendario.Applications.SAL.SpecimenExchange;
 using Rendario.Common.Metadata;
 using Rendario.Common.Quantities;
-using Rendario.Common.Utilities;
 
 namespace Rendario.Applications.SAL.Positioning
 {

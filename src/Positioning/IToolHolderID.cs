@@ -1,6 +1,5 @@
 using System;
 using Rendario.Applications.SAL.SharedDataTypes;
-using Rendario.Common.Utilities;
 
 namespace Rendario.Applications.SAL.Positioning
 {

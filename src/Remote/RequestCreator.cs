@@ -60,7 +60,7 @@ namespace Rendario.Applications.SAL.Remote
                 // The default true gives REF_OUT, which is the only modifier
                 // AddRefOutValuesToResponse copies back into a response; a parameter tagged REF
                 // gets no value returned.
-                methodRequest.MethodParameters[position].Modifier = tagAsOutRef ? ParameterModifierEnum.REF_OUT : ParameterModifierEnum.REF;
+                methodRequest.MethodParameters[position].Modifier = tagAsOutRef ? ParameterModifierEnum.REF_OUT : ParameterModifierEnum.REF_IN;
                 methodRequest.MethodParameters[position].RefOutParameterName = parameterName;
             }
             return methodRequest;

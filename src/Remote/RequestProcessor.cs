@@ -4,7 +4,6 @@ using Rendario.Applications.SAL.Patterning;
 using Rendario.Applications.SAL.RetractableDevices;
 using Rendario.Applications.SAL.SharedDataTypes;
 using Rendario.Applications.SAL.SpecimenExchange;
-using Rendario.Applications.SAL.StageMovements;
 using Rendario.Applications.SAL.Vacuum;
 using Rendario.Applications.SAL.RemoteMicroscopeRequest.Schema;
 using System;

@@ -1020,7 +1020,7 @@ namespace Rendario.Applications.SAL.Remote
 
                 IPatterningApplication patternApp = CheckPatternApplication("Si");
 
-                Common.Metadata.BeamType patternLineBeam = Common.Metadata.BeamType.ELECTRON;
+                Common.Metadata.BeamType patternLineBeam = Common.Metadata.BeamType.Electron;
                 Common.Quantities.Point<Common.Quantities.Length> patternLineStart = new Common.Quantities.Point<Common.Quantities.Length>(0d, 0d);
                 Common.Quantities.Point<Common.Quantities.Length> patternLineFinish = new Common.Quantities.Point<Common.Quantities.Length>(0d, 0d);
                 Common.Quantities.Length patternLineWidth = Micron / 2.0;

@@ -2,7 +2,6 @@ using System;
 using Rendario.Applications.SAL.RemoteMicroscopeRequest;
 using Rendario.Applications.SAL.RemoteMicroscopeRequest.Schema;
 using Rendario.Applications.SAL.RemoteMicroscopeRequest.Converters;
-using MethodBoundaryAspect.Fody.Attributes;
 using System.Windows;
 
 namespace Rendario.Applications.SAL.Remote

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Rendario.Applications.SAL.Remote;
 using Rendario.Applications.SAL.SharedDataTypes;
-using Rendario.Common.Utilities;
 
 
 namespace Rendario.Applications.SAL.RetractableDevices

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Rendario.Applications.SAL.SharedDataTypes;
 using Rendario.Common.Metadata;
-using Rendario.Common.Utilities;
 
 
 namespace Rendario.Applications.SAL.SpecimenExchange

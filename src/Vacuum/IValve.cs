@@ -4,7 +4,7 @@ namespace Rendario.Applications.SAL.Vacuum
     /// Internal valve control with one action per command. The service-view IVacuumValve builds on
     /// it and adds a state.
     /// </summary>
-    internal interface IValve
+    public interface IValve
     {
         /// <summary>
         /// Each action is a separate IAction so that it can be run on its own.

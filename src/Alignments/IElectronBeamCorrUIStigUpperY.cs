@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.Alignments
+{
+    /// <summary>
+    /// Writable target value with logical limits.
+    /// </summary>
+    public interface IElectronBeamCorrUIStigUpperY : IWritableTargetValue<double>, ILogicalLimits<double>
+    {
+    }
+}

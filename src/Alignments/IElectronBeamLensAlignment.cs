@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.Alignments
+{
+    /// <summary>
+    /// Action that can be started when it is available.
+    /// </summary>
+    public interface IElectronBeamLensAlignment : IAction, IIsAvailable
+    {
+    }
+}

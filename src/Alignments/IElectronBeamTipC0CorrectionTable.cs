@@ -1,0 +1,11 @@
+using Rendario.Applications.SAL.Beams;
+
+namespace Rendario.Applications.SAL.Alignments
+{
+    /// <summary>
+    /// Writable actual value.
+    /// </summary>
+    public interface IElectronBeamTipC0CorrectionTable : IWritableActualValue<DCSCorrectionTable>
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Rendario.Common.Quantities;
+
+namespace Rendario.Applications.SAL.Alignments
+{
+    /// <summary>
+    /// Writable target value with logical limits.
+    /// </summary>
+    public interface IVSuppressorAlign : IWritableTargetValue<Voltage>, ILogicalLimits<Voltage>
+    {
+    }
+}

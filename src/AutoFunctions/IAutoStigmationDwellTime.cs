@@ -1,0 +1,11 @@
+using Rendario.Common.Quantities;
+
+namespace Rendario.Applications.SAL.AutoFunctions
+{
+    /// <summary>
+    /// Writable target value with logical limits.
+    /// </summary>
+    public interface IAutoStigmationDwellTime : IWritableTargetValue<Time>, ILogicalLimits<Time>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.AutoFunctions
+{
+    /// <summary>
+    /// Writable target value with logical limits.
+    /// </summary>
+    public interface IAutoStigmationFocusPoints : IWritableTargetValue<int>, ILogicalLimits<int>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.BeamLowerOctupole
+{
+    /// <summary>
+    /// Writable target value with logical limits.
+    /// </summary>
+    public interface IStigmatorDCY : IWritableTargetValue<double>, ILogicalLimits<double>
+    {
+    }
+}

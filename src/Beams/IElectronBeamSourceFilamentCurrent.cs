@@ -1,0 +1,11 @@
+using Rendario.Common.Quantities;
+
+namespace Rendario.Applications.SAL.Beams
+{
+    /// <summary>
+    /// Writable target value with logical limits.
+    /// </summary>
+    public interface IElectronBeamSourceFilamentCurrent : IWritableTargetValue<Current>, ILogicalLimits<Current>
+    {
+    }
+}

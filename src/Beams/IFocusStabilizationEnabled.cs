@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.Beams
+{
+    /// <summary>
+    /// Writable target value.
+    /// </summary>
+    public interface IFocusStabilizationEnabled : IWritableTargetValue<bool>
+    {
+    }
+}

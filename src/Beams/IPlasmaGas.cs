@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.Beams
+{
+    /// <summary>
+    /// Writable actual value.
+    /// </summary>
+    public interface IPlasmaGas : IWritableActualValue<string>
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Rendario.Common.Quantities;
+
+namespace Rendario.Applications.SAL.FluorescenceMicroscope
+{
+    /// <summary>
+    /// Writable target value with logical limits.
+    /// </summary>
+    public interface ICameraExposureTime : IWritableTargetValue<Time>, ILogicalLimits<Time>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.GasInjection
+{
+    /// <summary>
+    /// Read-only actual value.
+    /// </summary>
+    public interface IPurgeRecommendation : IActualValue<bool>
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Rendario.Common.Quantities;
+
+namespace Rendario.Applications.SAL.GasInjection
+{
+    /// <summary>
+    /// Writable target value with logical limits.
+    /// </summary>
+    public interface IPurgeWaitInterval : IWritableTargetValue<Time>, ILogicalLimits<Time>
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Rendario.Common.Quantities;
+
+namespace Rendario.Applications.SAL
+{
+    /// <summary>
+    /// Writable target value with logical limits.
+    /// </summary>
+    public interface ICapProbeCapProbeOffsetY : IWritableTargetValue<Length>, ILogicalLimits<Length>
+    {
+    }
+}

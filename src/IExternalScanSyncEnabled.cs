@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL
+{
+    /// <summary>
+    /// Writable target value.
+    /// </summary>
+    public interface IExternalScanSyncEnabled : IWritableTargetValue<bool>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL
+{
+    /// <summary>
+    /// Read-only actual value.
+    /// </summary>
+    public interface INeutralMillPosition : IActualValue<Position>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.Positioning
+{
+    /// <summary>
+    /// Read-only actual value.
+    /// </summary>
+    public interface IReadableAxes : IActualValue<StageAxisMask>
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Rendario.Common.Quantities;
+
+namespace Rendario.Applications.SAL.Positioning
+{
+    /// <summary>
+    /// Writable target value with logical limits.
+    /// </summary>
+    public interface IStageCenterX : IWritableTargetValue<Length>, ILogicalLimits<Length>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.SpecimenCurrent
+{
+    /// <summary>
+    /// Writable target value.
+    /// </summary>
+    public interface IExternalMeasurementIsOn : IWritableTargetValue<bool>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.SpecimenCurrent
+{
+    /// <summary>
+    /// Read-only actual value.
+    /// </summary>
+    public interface IIsSpecimenCurrentValid : IActualValue<bool>
+    {
+    }
+}

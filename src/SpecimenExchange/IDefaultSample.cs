@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.SpecimenExchange
+{
+    /// <summary>
+    /// Read-only actual value.
+    /// </summary>
+    public interface IDefaultSample : IActualValue<ISample>
+    {
+    }
+}

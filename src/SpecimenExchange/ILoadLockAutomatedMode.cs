@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.SpecimenExchange
+{
+    /// <summary>
+    /// Writable target value.
+    /// </summary>
+    public interface ILoadLockAutomatedMode : IWritableTargetValue<bool>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.SpecimenExchange
+{
+    /// <summary>
+    /// Action that can be started when it is available.
+    /// </summary>
+    public interface IPrepareForTransferUnLoad : IAction, IIsAvailable
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.Vacuum
+{
+    /// <summary>
+    /// Read-only actual value.
+    /// </summary>
+    public interface IVacuumCompartmentState : IActualValue<VacuumCompartmentState>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.Vacuum
+{
+    /// <summary>
+    /// Action that can be started when it is available.
+    /// </summary>
+    public interface IValveClose : IAction, IIsAvailable
+    {
+    }
+}

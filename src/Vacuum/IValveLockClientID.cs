@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.Vacuum
+{
+    /// <summary>
+    /// Writable actual value.
+    /// </summary>
+    public interface IValveLockClientID : IWritableActualValue<string>
+    {
+    }
+}

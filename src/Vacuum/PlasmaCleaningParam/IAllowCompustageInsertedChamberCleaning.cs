@@ -1,0 +1,9 @@
+namespace Rendario.Applications.SAL.Vacuum.PlasmaCleaningParam
+{
+    /// <summary>
+    /// Writable target value.
+    /// </summary>
+    public interface IAllowCompustageInsertedChamberCleaning : IWritableTargetValue<bool>
+    {
+    }
+}

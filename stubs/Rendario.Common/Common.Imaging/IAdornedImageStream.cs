@@ -1,0 +1,10 @@
+// Replacement for the maker's library (not available here), written from the callers in src/.
+namespace Common.Imaging
+{
+    /// <summary>
+    /// Image stream of the maker's imaging library. Only the type is used here.
+    /// </summary>
+    public interface IAdornedImageStream
+    {
+    }
+}
