@@ -505,9 +505,9 @@ namespace Rendario.Applications.SAL
         /// <returns></returns>
         private static string DirectoryName2SalVersion(string salDirectoryName)
         {
-            // For example, "Sal-xT9_6x" gives "9.6" and "Sal-xT8_2x" gives "8.2". Every 'x'
-            // becomes '0', including any in the name part.
-            var retVal = salDirectoryName.ToLower().Replace("sal-xt", "").Replace("_", ".").Replace("x", "0");
+            // For example, "Sal-xT9_6x" gives "9.6" and "Sal-xT8_2x" gives "8.2". Every 'x' is
+            // dropped, including any in the name part.
+            var retVal = salDirectoryName.ToLower().Replace("sal-xt", "").Replace("_", ".").Replace("x", "");
 
             if (retVal == "arthur")
                 retVal = "8.0";

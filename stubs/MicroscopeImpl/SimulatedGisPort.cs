@@ -1,0 +1,46 @@
+// Simulated stand-in for the microscope, which is a device and is not rebuilt here: a gas injection port.
+using Rendario.Applications.SAL.GasInjection;
+using Rendario.Common.Quantities;
+
+namespace Rendario.Applications.SAL.Microscope
+{
+    /// <summary>
+    /// A gas injection port.
+    /// </summary>
+    public class SimulatedGisPort : IGisPort
+    {
+        /// <summary>
+        /// Constructor.
+        /// </summary>
+        public SimulatedGisPort(string gasType, string name)
+        {
+            GasType = gasType;
+            Name = name;
+        }
+
+        /// <summary>
+        /// Gets the gas of this port.
+        /// </summary>
+        public string GasType { get; }
+
+        /// <summary>
+        /// Gets the name of this port.
+        /// </summary>
+        public string Name { get; }
+
+        // Members no job reaches.
+        IGisNeedle IGisPort.Needle { get => default; }
+        bool IGisPort.IsTemperatureAtSetPoint { get => default; }
+        GisValveState IGisPort.State { get => default; }
+        Temperature IGisPort.Temperature { get => default; }
+        IPurgeDuration IGisPort.PurgeDuration { get => default; }
+        IGisPurge IGisPort.Purge { get => default; }
+        IPurgeRecommendation IGisPort.PurgeRecommendation { get => default; }
+        ITimeBeforePurge IGisPort.TimeBeforePurge { get => default; }
+        void IGisPort.EnableTemperatureControl() { }
+        void IGisPort.DisableTemperatureControl() { }
+        void IGisPort.SetTempatureToSetPoint() { }
+        void IGisPort.Open() { }
+        void IGisPort.Close() { }
+    }
+}
