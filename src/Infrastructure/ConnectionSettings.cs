@@ -21,9 +21,7 @@ namespace Rendario.Applications.SAL.Infrastructure
                 switch (thisChildNode.Name)
                 {
                     case "ServerAddress":
-                        // This reads the whole Connection node's text, not the ServerAddress
-                        // child, so text inside LoginSettings is included too.
-                        serverAddress = node.InnerText;
+                        serverAddress = thisChildNode.InnerText;
                         break;
                     case "LoginSettings":
                         // Logins accumulate across calls, because the list is never cleared before
