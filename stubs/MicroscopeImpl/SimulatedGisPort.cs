@@ -1,13 +1,13 @@
-// Simulated stand-in for the microscope, which is a device and is not rebuilt here: a gas injection port.
+// Simulated stand-in for the microscope, which is a device and is not rebuilt here: a single-port gas injection system: a port with its own gas.
 using Rendario.Applications.SAL.GasInjection;
 using Rendario.Common.Quantities;
 
 namespace Rendario.Applications.SAL.Microscope
 {
     /// <summary>
-    /// A gas injection port.
+    /// A single-port gas injection system: a port with its own gas.
     /// </summary>
-    public class SimulatedGisPort : IGisPort
+    public class SimulatedGisPort : ISinglePortGis
     {
         /// <summary>
         /// Constructor.
@@ -29,6 +29,8 @@ namespace Rendario.Applications.SAL.Microscope
         public string Name { get; }
 
         // Members no job reaches.
+        long ISinglePortGis.LifeTime { get => default; }
+        long ISinglePortGis.ExpectedLifeTime { get => default; }
         IGisNeedle IGisPort.Needle { get => default; }
         bool IGisPort.IsTemperatureAtSetPoint { get => default; }
         GisValveState IGisPort.State { get => default; }
