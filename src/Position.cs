@@ -410,8 +410,7 @@ namespace Rendario.Applications.SAL
 
             if (HasBT && second.HasBT)
             {
-                // BT is compared with 0 significant digits, not with sigfig.
-                result &= BT.CompareRoundedSignificantDigits(second.BT, 0) == 0;
+                result &= BT.CompareRoundedSignificantDigits(second.BT, sigfig) == 0;
             }
 
             return result;
