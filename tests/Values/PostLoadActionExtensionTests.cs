@@ -1,0 +1,36 @@
+using System;
+using Xunit;
+
+namespace Rendario.Applications.SAL.Tests.Values
+{
+    public class PostLoadActionExtensionTests
+    {
+        [Fact]
+        public void FlagTextTakesNamesAndDescriptionsInAnyCase()
+        {
+            var actions = PostLoadActionExtension.ConvertFromStringFlags(" moveToDefaultEucentricZ | Switch both beams ON|TAKENAVIGATIONCAMERAPICTURE ");
+
+            Assert.Equal(PostLoadAction.MoveToDefaultEucentricZ | PostLoadAction.SwitchBothBeamsOn | PostLoadAction.TakeNavigationCameraPicture, actions);
+            Assert.Equal(PostLoadAction.All, PostLoadActionExtension.ConvertFromStringFlags("All actions"));
+            Assert.Equal("Move to default orientation", PostLoadAction.MoveToDefaultOrientation.GetDescription());
+        }
+
+        [Fact]
+        public void UnknownOrEmptyItemsAreRefused()
+        {
+            Assert.Throws<ArgumentOutOfRangeException>(() => PostLoadActionExtension.ConvertFromStringFlags("SwitchBothBeamsOn|Recall_BeamShift"));
+            Assert.Throws<ArgumentOutOfRangeException>(() => PostLoadActionExtension.ConvertFromStringFlags("SwitchBothBeamsOn|"));
+        }
+
+        [Fact]
+        public void CorrectedFlagsKeepOnlyTheActionsThatAreAvailable()
+        {
+            var desired = PostLoadAction.MoveToDefaultEucentricZ | PostLoadAction.SetDefaultMicroscopeSettings;
+            var available = PostLoadAction.SetDefaultMicroscopeSettings | PostLoadAction.MoveToDefaultLoadPosition;
+
+            Assert.Equal(PostLoadAction.SetDefaultMicroscopeSettings, PostLoadActionExtension.CorrectActionFlags(desired, available));
+            Assert.Equal(desired, PostLoadActionExtension.CorrectActionFlags(desired, PostLoadAction.All));
+            Assert.Equal(PostLoadAction.None, PostLoadActionExtension.CorrectActionFlags(PostLoadAction.All, PostLoadAction.None));
+        }
+    }
+}
