@@ -44,7 +44,7 @@ namespace Rendario.Applications.SAL
                     if (minor >= 0 && minor < 10)
                     {
                         if (minor < 2 || (minor == 2 && build <= 1)) return false;
-                        if (minor >= 3) return true;
+                        return true;
                     }
                     else if (minor >= 10 && minor < 20)
                     {
