@@ -2,9 +2,7 @@ extern alias MicroscopeImpl;
 
 using System;
 using System.Drawing;
-using System.IO;
 using System.Windows;
-using Rendario.Applications.SAL.Infrastructure;
 using Xunit;
 using SimulatedInstrumentInfo = MicroscopeImpl::Rendario.Applications.SAL.Microscope.SimulatedInstrumentInfo;
 
@@ -20,13 +18,7 @@ namespace Rendario.Applications.SAL.Tests.Values
 
         public ReducedAreaHelperTests()
         {
-            // The settings resource of the default ctor is not on this branch: give the microscope
-            // a configuration of its own, which loads it through its configuration ctor.
             MicroscopeState.Reset();
-            var file = Path.GetTempFileName();
-            File.WriteAllText(file, "<SALConfiguration/>");
-            Microscope.Config = SALConfiguration.CreateFromXMLFile(file);
-            File.Delete(file);
         }
 
         public void Dispose()
