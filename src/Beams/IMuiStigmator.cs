@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Marker for the kind of device or value named by this interface.
+    /// The MUI stigmator of a beam (beside its plain stigmator).
     /// </summary>
     public interface IMuiStigmator : IStigmator
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.OptionalDevices
 {
     /// <summary>
-    /// Marker for the kind of device or value named by this interface.
+    /// The feed axis of the slicer.
     /// </summary>
     public interface ISlicerFeedAxis : ISlicerAxis
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Marker for the kind of device or value named by this interface.
+    /// Exchange between the outside and the load lock.
     /// </summary>
     public interface IExteriorExchange : IIsAvailable
     {

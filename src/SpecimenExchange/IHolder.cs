@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Marker for the kind of device or value named by this interface.
+    /// A specimen holder.
     /// </summary>
     public interface IHolder : IIsAvailable
     {

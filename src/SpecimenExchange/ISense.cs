@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Marker for the kind of device or value named by this interface.
+    /// Sensing of what the load lock holds.
     /// </summary>
     public interface ISense : IIsAvailable
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Marker for the kind of device or value named by this interface.
+    /// The vacuum compartment of the electron column.
     /// </summary>
     public interface IEColumnCompartement : IVacuumCompartment, IIsAvailable
     {

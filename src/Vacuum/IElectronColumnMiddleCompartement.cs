@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Marker for the kind of device or value named by this interface.
+    /// The middle vacuum compartment of the electron column.
     /// </summary>
     public interface IElectronColumnMiddleCompartement : IVacuumCompartmentWithPressure, IVacuumCompartment, IIsAvailable
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Marker for the kind of device or value named by this interface.
+    /// The source vacuum compartment of the electron column.
     /// </summary>
     public interface IElectronColumnSourceCompartement : IVacuumCompartmentWithPressure, IVacuumCompartment, IIsAvailable
     {

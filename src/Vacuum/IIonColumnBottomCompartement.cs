@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Marker for the kind of device or value named by this interface.
+    /// The bottom vacuum compartment of the ion column.
     /// </summary>
     public interface IIonColumnBottomCompartement : IVacuumCompartmentWithPressure, IVacuumCompartment, IIsAvailable
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Marker for the kind of device or value named by this interface.
+    /// The source vacuum compartment of the ion column.
     /// </summary>
     public interface IIonColumnSourceCompartement : IVacuumCompartmentWithPressure, IVacuumCompartment, IIsAvailable
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Vacuum.ServiceView
 {
     /// <summary>
-    /// Marker for the kind of device or value named by this interface.
+    /// A turbo-molecular pump of the service view.
     /// </summary>
     public interface IVacuumTmp : IVacuumPump, IServiceViewElement
     {

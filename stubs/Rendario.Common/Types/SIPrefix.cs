@@ -12,9 +12,6 @@ namespace Rendario.Common.Types
         /// <summary>10^-3.</summary>
         Milli = -3,
 
-        /// <summary>10^0, the base unit.</summary>
-        None = 0,
-
         /// <summary>10^3.</summary>
         Kilo = 3
     }
