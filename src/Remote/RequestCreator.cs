@@ -58,7 +58,7 @@ namespace Rendario.Applications.SAL.Remote
             if (methodRequest.MethodParameters != null && methodRequest.MethodParameters.Count > position && methodRequest.MethodType == MethodTypeEnum.METHOD)
             {
                 // The default true gives REF_OUT, which is the only modifier
-                // AddRefOutValuesToResponse copies back into a response; a parameter tagged REF
+                // AddRefOutValuesToResponse copies back into a response; a parameter tagged REF_IN
                 // gets no value returned.
                 methodRequest.MethodParameters[position].Modifier = tagAsOutRef ? ParameterModifierEnum.REF_OUT : ParameterModifierEnum.REF_IN;
                 methodRequest.MethodParameters[position].RefOutParameterName = parameterName;

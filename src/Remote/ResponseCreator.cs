@@ -92,7 +92,7 @@ namespace Rendario.Applications.SAL.Remote
             for (int i = 0; i < requestRarameters.Length; i++)
             {
                 var parameterTypeDescription = requestRarameters[i];
-                // Only REF_OUT parameters are copied back; REF, OPTIONAL and NONE parameters are
+                // Only REF_OUT parameters are copied back; REF_IN, OPTIONAL and NONE parameters are
                 // skipped even if the call changed their values.
                 if (parameterTypeDescription.Modifier == ParameterModifierEnum.REF_OUT)
                 {
