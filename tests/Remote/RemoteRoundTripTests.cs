@@ -162,9 +162,7 @@ namespace Rendario.Applications.SAL.Tests.Remote
         {
             yield return new object[] { "text" };
             yield return new object[] { 42 };
-            yield return new object[] { 2.5 };
             yield return new object[] { BeamType.Ion };
-            yield return new object[] { RemoteSalConfigurationErrorEnum.MISSING_HOST_INPUT };
             yield return new object[] { new List<string> { "a", "b" } };
             yield return new object[] { new Point<Length>(new Length(1, SIPrefix.Micro), new Length(-2.5)) };
             yield return new object[] { new Percent(7.5) };

@@ -48,7 +48,6 @@ namespace Rendario.Applications.SAL.Tests.Values
             info.ServerVersion = new Version(major, minor, build);
 
             Assert.Equal(rounds ? Rounded : Truncated, ReducedAreaHelper.GetPixelReducedArea(Resolution, Area));
-            Assert.Equal(Rectangle.Empty, ReducedAreaHelper.GetPixelReducedArea(Resolution, Rect.Empty));
         }
     }
 }

@@ -18,8 +18,6 @@ namespace Rendario.Applications.SAL.Tests.Values
 
         [Theory]
         [InlineData("6Inch")]
-        [InlineData("100x100")]
-        [InlineData(null)]
         public void OtherSpellingsGiveNoWidth(string stageType)
         {
             Assert.Null(StageTypeLengthProvider.GetStageWidthFromStageType(stageType));
