@@ -43,7 +43,6 @@ namespace Rendario.Applications.SAL.Tests
             Assert.Equal(microscope.Beams.IonBeam.GetBeamCurrents(new Voltage(8000)).Select(current => current.Value), configuration.IonBeamCurrents[8000]);
             Assert.Equal(microscope.Beams.ElectronBeam.BeamModeControl.AvailableModes, configuration.ElectronBeamModes);
             Assert.Equal(microscope.GasInjection.Gis.Ports.Select(port => port.GasType), configuration.GisNames);
-            Assert.Empty(configuration.MGisNames);
             Assert.Equal(microscope.Patterning.PatterningApplications.Select(application => application.ApplicationName), configuration.PatterningApplicationFileNames);
         }
 

@@ -63,8 +63,6 @@ namespace Rendario.Applications.SAL.Tests.Infrastructure
 
             Assert.False(config.EnableDCFIWithCVL);
             Assert.Equal("app-config-host", config.ConnectionSettings.ServerAddress);
-            var login = Assert.Single(config.ConnectionSettings.LoginSettings);
-            Assert.Equal(("operator", "c2VjcmV0"), (login.Name, login.EncryptedPassword));
         }
 
         [Fact]

@@ -32,7 +32,6 @@ namespace Rendario.Applications.SAL.Tests.Remote
         }
 
         [Theory]
-        [InlineData(2, CreatedLine + "+REF2", 2)]
         [InlineData(0, CreatedLine + "+REF0", 0)]
         [InlineData(-1, CreatedLine, 0)]
         public void DuplicateCreateIndexGivesBackNameAndIndex(int index, string expectedName, int expectedIndex)

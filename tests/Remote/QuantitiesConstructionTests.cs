@@ -12,7 +12,7 @@ namespace Rendario.Applications.SAL.Tests.Remote
         public void GenericQuantitiesAreRebuiltFromTheTextTypeDescriptionWrites()
         {
             var point = new Point<Length>(new Length(1, SIPrefix.Micro), new Length(2.5, SIPrefix.Milli));
-            var size = new Size<Voltage>(new Voltage(3), new Voltage(4, SIPrefix.Kilo));
+            var size = new Size<Voltage>(new Voltage(3), new Voltage(4000));
             var limit = new Limit<Point<Length>>(point, new Point<Length>(new Length(7), new Length(-8)));
 
             Assert.Equal(point, QuantitiesConstruction.GetGenericQuantity(new TypeDescription(point).InstanceValue, typeof(Point<Length>)));

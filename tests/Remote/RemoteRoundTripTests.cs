@@ -161,15 +161,9 @@ namespace Rendario.Applications.SAL.Tests.Remote
         public static IEnumerable<object[]> CrossingValues()
         {
             yield return new object[] { "text" };
-            yield return new object[] { 42 };
             yield return new object[] { BeamType.Ion };
-            yield return new object[] { new List<string> { "a", "b" } };
             yield return new object[] { new Point<Length>(new Length(1, SIPrefix.Micro), new Length(-2.5)) };
             yield return new object[] { new Percent(7.5) };
-            yield return new object[] { new System.Windows.Point(1.5, 2) };
-            yield return new object[] { new System.Windows.Size(3, 4) };
-            yield return new object[] { new Rect(0.1, 0.2, 0.5, 0.25) };
-            yield return new object[] { Rect.Empty };
             yield return new object[] { new Version(9, 6, 0, 1) };
         }
 

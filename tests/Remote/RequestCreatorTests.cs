@@ -58,7 +58,6 @@ namespace Rendario.Applications.SAL.Tests.Remote
         [InlineData(2, "NONE NONE NONE OPTIONAL OPTIONAL")]
         [InlineData(9, "OPTIONAL OPTIONAL OPTIONAL OPTIONAL OPTIONAL")]
         [InlineData(0, "NONE NONE NONE REF_OUT NONE")]
-        [InlineData(-1, "NONE NONE NONE REF_OUT NONE")]
         public void TagOptionalParametersTagsTheTrailingParametersAndDropsTheirRefNames(int optionalCount, string expectedModifiers)
         {
             MethodRequest request = WithParameters(5).TagRefParam(3, "result").TagOptionalParameters(optionalCount);

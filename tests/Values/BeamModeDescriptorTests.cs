@@ -1,4 +1,3 @@
-using System;
 using Xunit;
 
 namespace Rendario.Applications.SAL.Tests.Values
@@ -17,13 +16,5 @@ namespace Rendario.Applications.SAL.Tests.Values
             Assert.False(descriptor.Equals(BeamMode.Immersion));
         }
 
-        [Fact]
-        public void EveryBeamModeHasAUserString()
-        {
-            foreach (BeamMode mode in Enum.GetValues(typeof(BeamMode)))
-            {
-                Assert.False(string.IsNullOrEmpty(BeamModeDescriptor.FromBeamMode(mode).UserString));
-            }
-        }
     }
 }

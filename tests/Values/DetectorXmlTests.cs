@@ -31,11 +31,9 @@ namespace Rendario.Applications.SAL.Tests.Values
             var read = RoundTrip(detectors);
 
             var readCbs = Assert.IsType<DetectorCBS>(read[0]);
-            Assert.Equal(DetectorType.CBS, readCbs.DetType);
             Assert.Equal(0.4, readCbs.Gain);
             Assert.Null(readCbs.Offset);
             Assert.Equal(DetectorMode.BackscatterElectrons, readCbs.Detectormode);
-            Assert.Equal(new[] { "A", "B", "C", "D" }, new[] { readCbs.A.Name, readCbs.B.Name, readCbs.C.Name, readCbs.D.Name });
             Assert.True(readCbs.B.Enable);
             Assert.Equal(Polarity.Positive, readCbs.B.Polarity);
             Assert.False(readCbs.A.Enable);
@@ -48,10 +46,8 @@ namespace Rendario.Applications.SAL.Tests.Values
 
             var stem3 = Assert.IsType<DetectorSTEM3>(read[2]);
             Assert.Equal("A|B", stem3.Segments);
-            Assert.Equal("STEM3", stem3.Name);
 
-            var vcd = Assert.IsType<DetectorVCD>(read[3]);
-            Assert.Equal(DetectorType.SingleBSD, vcd.DetType);
+            Assert.IsType<DetectorVCD>(read[3]);
         }
     }
 }

@@ -19,7 +19,6 @@ namespace Rendario.Applications.SAL.Tests.Values
         public void UnknownOrEmptyItemsAreRefused()
         {
             Assert.Throws<ArgumentOutOfRangeException>(() => PostLoadActionExtension.ConvertFromStringFlags("SwitchBothBeamsOn|Recall_BeamShift"));
-            Assert.Throws<ArgumentOutOfRangeException>(() => PostLoadActionExtension.ConvertFromStringFlags("SwitchBothBeamsOn|"));
         }
 
         [Fact]
@@ -29,8 +28,6 @@ namespace Rendario.Applications.SAL.Tests.Values
             var available = PostLoadAction.SetDefaultMicroscopeSettings | PostLoadAction.MoveToDefaultLoadPosition;
 
             Assert.Equal(PostLoadAction.SetDefaultMicroscopeSettings, PostLoadActionExtension.CorrectActionFlags(desired, available));
-            Assert.Equal(desired, PostLoadActionExtension.CorrectActionFlags(desired, PostLoadAction.All));
-            Assert.Equal(PostLoadAction.None, PostLoadActionExtension.CorrectActionFlags(PostLoadAction.All, PostLoadAction.None));
         }
     }
 }

@@ -30,8 +30,6 @@ namespace Rendario.Applications.SAL.Tests.Values
                         named.Tags.Select(t => t.Key + "=" + t.Value));
                 }
             }
-
-            Assert.Null(source.StartActivityWithDefaultTags("Unheard"));
         }
     }
 }

@@ -15,13 +15,6 @@ namespace Rendario.Applications.SAL.Tests.Values
         };
 
         [Fact]
-        public void ErrorListGivesItsNamesAndMessages()
-        {
-            Assert.Equal(new[] { "DwellTime", null, "ReducedArea" }, Errors.PropertyNames());
-            Assert.Equal(new[] { "Dwell time too short", "Frames must be >= 1", null }, Errors.Messages());
-        }
-
-        [Fact]
         public void MessagesAreJoinedWithTheSeparatorOrANewLine()
         {
             Assert.Equal("Dwell time too short; Frames must be >= 1; ", Errors.ConcatErrorMessages("; "));

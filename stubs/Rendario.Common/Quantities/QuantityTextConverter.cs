@@ -8,7 +8,7 @@ namespace Rendario.Common.Quantities
 {
     /// <summary>
     /// Converts quantities, <see cref="Point{T}"/>, <see cref="Size{T}"/>, <see cref="Rectangle{T}"/> and
-    /// <see cref="Limit{T}"/> to their text and back, so that Json.NET writes them as that string.
+    /// <see cref="Limit{T}"/> to their text, and all but limits back, so that Json.NET writes them as that string.
     /// </summary>
     public class QuantityTextConverter : TypeConverter
     {
@@ -56,12 +56,6 @@ namespace Rendario.Common.Quantities
             }
 
             Type inner = type.GetGenericArguments()[0];
-            if (type.GetGenericTypeDefinition() == typeof(Limit<>))
-            {
-                int max = text.IndexOf(" Max:", StringComparison.Ordinal);
-                return Activator.CreateInstance(type, Parse(inner, text.Substring(4, max - 4)), Parse(inner, text.Substring(max + 5)));
-            }
-
             object[] fields = text.Trim('{', '}').Split(',').Select(field => Parse(inner, field.Substring(field.IndexOf('=') + 1))).ToArray();
             return Activator.CreateInstance(type, fields);
         }

@@ -1,6 +1,4 @@
 // Replacement for the maker's library (not available here), written from the callers in src/.
-using Rendario.Common.Types;
-
 namespace Rendario.Common.Quantities
 {
     /// <summary>
@@ -20,13 +18,6 @@ namespace Rendario.Common.Quantities
         /// </summary>
         /// <param name="value">The value in seconds.</param>
         public Time(double value) : base(value)
-        {
-        }
-
-        /// <summary>
-        /// Constructor.
-        /// </summary>
-        public Time(double value, SIPrefix prefix) : base(value, prefix)
         {
         }
 
