@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Alignment angle correction of the ion beam magnification calibration, writable within its logical limits.
     /// </summary>
     public interface IAlignAngleCorrIon : IWritableTargetValue<Angle>, ILogicalLimits<Angle>
     {

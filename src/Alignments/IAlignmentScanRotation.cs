@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Scan rotation of the electron column alignment, writable within its logical limits.
     /// </summary>
     public interface IAlignmentScanRotation : IWritableTargetValue<Angle>, ILogicalLimits<Angle>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Position of the electron beam aperture, writable within its logical limits.
     /// </summary>
     public interface IElectronBeamAperturePosition : IWritableTargetValue<Point<Length>>, ILogicalLimits<Point<Length>>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value.
+    /// Writable flag for whether auto rotation is on in the electron column alignment.
     /// </summary>
     public interface IElectronBeamAutoRotationIsOn : IWritableTargetValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// X correction of the upper stigmator of the electron column, writable within its logical limits.
     /// </summary>
     public interface IElectronBeamCorrUIStigUpperX : IWritableTargetValue<double>, ILogicalLimits<double>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Y correction of the upper stigmator of the electron column, writable within its logical limits.
     /// </summary>
     public interface IElectronBeamCorrUIStigUpperY : IWritableTargetValue<double>, ILogicalLimits<double>
     {

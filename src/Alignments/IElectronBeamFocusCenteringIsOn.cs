@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value.
+    /// Writable flag for whether focus centering of the electron beam is on.
     /// </summary>
     public interface IElectronBeamFocusCenteringIsOn : IWritableTargetValue<bool>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Custom gun shift of the electron column, writable within its logical limits.
     /// </summary>
     public interface IElectronBeamGunShiftCustom : IWritableTargetValue<Point<Length>>, ILogicalLimits<Point<Length>>
     {

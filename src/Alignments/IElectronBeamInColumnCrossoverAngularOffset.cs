@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Angular offset of the electron beam's in-column crossover, writable within its logical limits.
     /// </summary>
     public interface IElectronBeamInColumnCrossoverAngularOffset : IWritableTargetValue<Angle>, ILogicalLimits<Angle>
     {

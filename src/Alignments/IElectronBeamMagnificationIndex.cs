@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Magnification index of the electron column alignment, writable within its logical limits.
     /// </summary>
     public interface IElectronBeamMagnificationIndex : IWritableTargetValue<int>, ILogicalLimits<int>
     {

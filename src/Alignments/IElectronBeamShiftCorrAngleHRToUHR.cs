@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Angle of the electron beam's shift correction from HR to UHR, writable within its logical limits.
     /// </summary>
     public interface IElectronBeamShiftCorrAngleHRToUHR : IWritableTargetValue<Angle>, ILogicalLimits<Angle>
     {

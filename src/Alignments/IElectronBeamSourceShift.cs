@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Source shift of the electron beam, writable within its logical limits.
     /// </summary>
     public interface IElectronBeamSourceShift : IWritableTargetValue<Point<Length>>, ILogicalLimits<Point<Length>>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Total source tilt of the electron beam, read-only.
     /// </summary>
     public interface IElectronBeamSourceTiltTotal : IActualValue<Point<Angle>>
     {

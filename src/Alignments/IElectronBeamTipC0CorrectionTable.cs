@@ -3,7 +3,7 @@ using Rendario.Applications.SAL.Beams;
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable actual value.
+    /// Tip C0 correction table of the electron beam, writable as an actual value.
     /// </summary>
     public interface IElectronBeamTipC0CorrectionTable : IWritableActualValue<DCSCorrectionTable>
     {

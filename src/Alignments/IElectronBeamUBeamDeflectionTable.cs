@@ -3,7 +3,7 @@ using Rendario.Applications.SAL.Beams;
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable actual value.
+    /// UBeam deflection table of the electron beam, returned as C0DeflectionTable and writable as an actual value.
     /// </summary>
     public interface IElectronBeamUBeamDeflectionTable : IWritableActualValue<DCSCorrectionTable>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// UBeam index of the electron column, returned as MdSlitIndex and writable within its logical limits.
     /// </summary>
     public interface IElectronBeamUBeamIndex : IWritableTargetValue<int>, ILogicalLimits<int>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Gain range of the ion beam magnification calibration, writable within its logical limits.
     /// </summary>
     public interface IGainRangeIon : IWritableTargetValue<double>, ILogicalLimits<double>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Offset position of the ion beam aperture, writable within its logical limits.
     /// </summary>
     public interface IIonBeamApertureOffsetPosition : IWritableTargetValue<Point<Length>>, ILogicalLimits<Point<Length>>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Reference position for the ion beam shift alignment, writable within its logical limits.
     /// </summary>
     public interface IIonBeamBeamShiftAlignReference : IWritableTargetValue<Point<Length>>, ILogicalLimits<Point<Length>>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// X correction of the ion beam shift, writable within its logical limits.
     /// </summary>
     public interface IIonBeamBeamShiftXCorrection : IWritableTargetValue<double>, ILogicalLimits<double>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Quad steering of the ion beam in X, writable within its logical limits.
     /// </summary>
     public interface IIonBeamQuadSteeringX : IWritableTargetValue<double>, ILogicalLimits<double>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Quad steering of the ion beam in Y, writable within its logical limits.
     /// </summary>
     public interface IIonBeamQuadSteeringY : IWritableTargetValue<double>, ILogicalLimits<double>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Offset of the ion source tip, writable within its logical limits.
     /// </summary>
     public interface IIonBeamSourceTipOffset : IWritableTargetValue<Point<Length>>, ILogicalLimits<Point<Length>>
     {

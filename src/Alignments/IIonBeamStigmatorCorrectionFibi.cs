@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Fibi stigmator correction of the ion beam, writable within its logical limits.
     /// </summary>
     public interface IIonBeamStigmatorCorrectionFibi : IWritableTargetValue<Point<Voltage>>, ILogicalLimits<Point<Voltage>>
     {

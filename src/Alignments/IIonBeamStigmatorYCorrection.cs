@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Y correction of the ion beam stigmator, writable within its logical limits.
     /// </summary>
     public interface IIonBeamStigmatorYCorrection : IWritableTargetValue<double>, ILogicalLimits<double>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Total V2 voltage of the ion column, read-only.
     /// </summary>
     public interface IIonBeamV2_Total : IActualValue<Voltage>
     {

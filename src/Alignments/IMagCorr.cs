@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// One MagCorr entry, the F or L magnification correction for X or Y, writable within its logical limits.
     /// </summary>
     public interface IMagCorr : IWritableTargetValue<double>, ILogicalLimits<double>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Magnification filter index of the ion optics alignment, writable within its logical limits.
     /// </summary>
     public interface IMagnificationFilterIndex : IWritableTargetValue<int>, ILogicalLimits<int>
     {

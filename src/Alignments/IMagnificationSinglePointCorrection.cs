@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Single-point magnification correction, writable within its logical limits.
     /// </summary>
     public interface IMagnificationSinglePointCorrection : IWritableTargetValue<double>, ILogicalLimits<double>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// MLF correction of the ion beam magnification calibration, writable within its logical limits.
     /// </summary>
     public interface IMlfCorrIon : IWritableTargetValue<double>, ILogicalLimits<double>
     {

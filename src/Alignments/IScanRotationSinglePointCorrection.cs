@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Single-point scan rotation correction, writable within its logical limits.
     /// </summary>
     public interface IScanRotationSinglePointCorrection : IWritableTargetValue<Angle>, ILogicalLimits<Angle>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value.
+    /// Writable flag for whether the single-point magnification calibration corrections are on.
     /// </summary>
     public interface ISinglePointMagnificationIsOn : IWritableTargetValue<bool>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Specimen offset used when specimens are exchanged, writable within its logical limits.
     /// </summary>
     public interface ISpecimenOffset : IWritableTargetValue<Point<Length>>, ILogicalLimits<Point<Length>>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// V2 voltage for the Fibi FIB alignment of the ion column, writable within its logical limits.
     /// </summary>
     public interface IV2FibAlignFibi : IWritableTargetValue<Voltage>, ILogicalLimits<Voltage>
     {

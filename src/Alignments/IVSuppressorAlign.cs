@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Suppressor voltage alignment of the ion column, writable within its logical limits.
     /// </summary>
     public interface IVSuppressorAlign : IWritableTargetValue<Voltage>, ILogicalLimits<Voltage>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.AutoFunctions
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Multiple applied to the autofocus range that is calculated automatically, writable within its logical limits.
     /// </summary>
     public interface IAutoFocusAutoCalcRangeMultiple : IWritableTargetValue<double>, ILogicalLimits<double>
     {

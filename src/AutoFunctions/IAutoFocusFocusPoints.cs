@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.AutoFunctions
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Number of focus points of an autofocus run, writable within its logical limits.
     /// </summary>
     public interface IAutoFocusFocusPoints : IWritableTargetValue<int>, ILogicalLimits<int>
     {

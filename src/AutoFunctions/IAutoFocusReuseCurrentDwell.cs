@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.AutoFunctions
 {
     /// <summary>
-    /// Writable target value.
+    /// Writable flag for whether autofocus reuses the current dwell time.
     /// </summary>
     public interface IAutoFocusReuseCurrentDwell : IWritableTargetValue<bool>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.AutoFunctions
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Dwell time used by auto stigmation, writable within its logical limits.
     /// </summary>
     public interface IAutoStigmationDwellTime : IWritableTargetValue<Time>, ILogicalLimits<Time>
     {

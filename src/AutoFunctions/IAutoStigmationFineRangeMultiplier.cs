@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.AutoFunctions
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Range multiplier for the fine pass of auto stigmation, writable within its logical limits.
     /// </summary>
     public interface IAutoStigmationFineRangeMultiplier : IWritableTargetValue<double>, ILogicalLimits<double>
     {

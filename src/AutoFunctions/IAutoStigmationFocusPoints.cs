@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.AutoFunctions
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Number of focus points of an auto stigmation run, writable within its logical limits.
     /// </summary>
     public interface IAutoStigmationFocusPoints : IWritableTargetValue<int>, ILogicalLimits<int>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.AutoFunctions
 {
     /// <summary>
-    /// Writable target value.
+    /// Writable flag for whether auto stigmation performs a full sweep.
     /// </summary>
     public interface IAutoStigmationPerformFullSweep : IWritableTargetValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.AutoFunctions
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Number of stigmation points in the fine pass of auto stigmation, writable within its logical limits.
     /// </summary>
     public interface IAutoStigmationStigmationPointsFine : IWritableTargetValue<int>, ILogicalLimits<int>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.AutoFunctions
 {
     /// <summary>
-    /// Writable target value.
+    /// Writable flag for whether auto stigmation uses the current stigmator value as its center.
     /// </summary>
     public interface IAutoStigmationUseCurrentStigAsCenter : IWritableTargetValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.BeamLowerOctupole
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Raw DC beam deflection of the lower octupole in Y, writable within its logical limits.
     /// </summary>
     public interface IBeamDeflectionDCY : IWritableTargetValue<double>, ILogicalLimits<double>
     {

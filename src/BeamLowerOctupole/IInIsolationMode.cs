@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.BeamLowerOctupole
 {
     /// <summary>
-    /// Writable target value.
+    /// Writable flag for whether the lower octupole is in isolation mode.
     /// </summary>
     public interface IInIsolationMode : IWritableTargetValue<bool>
     {

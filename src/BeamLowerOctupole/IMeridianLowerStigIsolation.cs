@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.BeamLowerOctupole
 {
     /// <summary>
-    /// Writable target value.
+    /// Writable flag for the Meridian lower stigmator isolation of the lower octupole.
     /// </summary>
     public interface IMeridianLowerStigIsolation : IWritableTargetValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.BeamLowerOctupole
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Prescaler of the lower octupole's raw stigmator DC controls, writable within its logical limits.
     /// </summary>
     public interface IStigmatorDCPrescaler : IWritableTargetValue<double>, ILogicalLimits<double>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.BeamLowerOctupole
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Raw stigmator DC value of the lower octupole in X, writable within its logical limits.
     /// </summary>
     public interface IStigmatorDCX : IWritableTargetValue<double>, ILogicalLimits<double>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Whether the electron beam's A-tube overcurrent protection is activated, read-only.
     /// </summary>
     public interface IATubeOvercurrentProtectionIsActivated : IActualValue<bool>
     {

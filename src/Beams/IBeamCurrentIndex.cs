@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Index of the beam current, writable within its logical limits.
     /// </summary>
     public interface IBeamCurrentIndex : IWritableTargetValue<int>, ILogicalLimits<int>
     {

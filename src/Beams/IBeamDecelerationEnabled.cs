@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value.
+    /// Writable flag for whether beam deceleration is enabled.
     /// </summary>
     public interface IBeamDecelerationEnabled : IWritableTargetValue<bool>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Diameter of the beam, read-only.
     /// </summary>
     public interface IBeamDiameter : IActualValue<Length>
     {

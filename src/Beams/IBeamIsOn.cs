@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value.
+    /// Writable flag for whether the beam is on.
     /// </summary>
     public interface IBeamIsOn : IWritableTargetValue<bool>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Emission current of the beam source, read-only.
     /// </summary>
     public interface IBeamSourceEmissionCurrent : IActualValue<Current>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Extractor voltage of the beam source, writable within its logical limits.
     /// </summary>
     public interface IBeamSourceExtractorVoltage : IWritableTargetValue<Voltage>, ILogicalLimits<Voltage>
     {

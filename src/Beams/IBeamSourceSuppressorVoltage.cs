@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Suppressor voltage of the beam source, writable within its logical limits.
     /// </summary>
     public interface IBeamSourceSuppressorVoltage : IWritableTargetValue<Voltage>, ILogicalLimits<Voltage>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Spot value of the beam, writable within its logical limits.
     /// </summary>
     public interface IBeamSpot : IWritableTargetValue<double>, ILogicalLimits<double>
     {

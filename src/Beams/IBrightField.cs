@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Bright field control of the infrared beam as a percentage, writable within its logical limits.
     /// </summary>
     public interface IBrightField : IWritableTargetValue<Percent>, ILogicalLimits<Percent>
     {

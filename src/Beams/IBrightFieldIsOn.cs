@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value.
+    /// Writable flag for whether the infrared beam's bright field is on.
     /// </summary>
     public interface IBrightFieldIsOn : IWritableTargetValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Crossover zoom of the electron beam, writable within its logical limits.
     /// </summary>
     public interface IElectronBeamCrossOverZoom : IWritableTargetValue<double>, ILogicalLimits<double>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Coulomb tube current of the electron source, read-only.
     /// </summary>
     public interface IElectronBeamSourceCoulombTubeCurrent : IActualValue<Current>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Coulomb voltage of the electron source, writable within its logical limits.
     /// </summary>
     public interface IElectronBeamSourceCoulombVoltage : IWritableTargetValue<Voltage>, ILogicalLimits<Voltage>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Filament current of the electron source, writable within its logical limits.
     /// </summary>
     public interface IElectronBeamSourceFilamentCurrent : IWritableTargetValue<Current>, ILogicalLimits<Current>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Whether the filament of the electron source is blown, read-only.
     /// </summary>
     public interface IElectronBeamSourceIsFilamentBlown : IActualValue<bool>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Expected lifetime left of the ion source, read-only.
     /// </summary>
     public interface IExpectedLifeTimeLeft : IActualValue<Time>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value.
+    /// Writable flag for whether focus stabilization of the ion beam is enabled.
     /// </summary>
     public interface IFocusStabilizationEnabled : IWritableTargetValue<bool>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Horizontal field width of the beam, writable within its logical limits.
     /// </summary>
     public interface IHorizontalFieldWidth : IWritableTargetValue<Length>, ILogicalLimits<Length>
     {

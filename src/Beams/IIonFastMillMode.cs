@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value.
+    /// Writable flag for whether the ion beam is in fast mill mode.
     /// </summary>
     public interface IIonFastMillMode : IWritableTargetValue<bool>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// C1 lens voltage of the ion source, writable within its logical limits.
     /// </summary>
     public interface ILensC1Voltage : IWritableTargetValue<Voltage>, ILogicalLimits<Voltage>
     {

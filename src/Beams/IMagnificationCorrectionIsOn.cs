@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value.
+    /// Writable flag for whether magnification correction of the electron beam is on.
     /// </summary>
     public interface IMagnificationCorrectionIsOn : IWritableTargetValue<bool>
     {

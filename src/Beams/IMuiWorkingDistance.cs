@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// MUI working distance of the beam, writable within its logical limits.
     /// </summary>
     public interface IMuiWorkingDistance : IWritableTargetValue<Length>, ILogicalLimits<Length>
     {
