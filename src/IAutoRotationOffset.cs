@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Electron beam stigmator's automatic rotation offset, writable within its logical limits.
     /// </summary>
     public interface IAutoRotationOffset : IWritableTargetValue<Angle>, ILogicalLimits<Angle>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// X offset of the cap probe, writable within its logical limits.
     /// </summary>
     public interface ICapProbeCapProbeOffsetX : IWritableTargetValue<Length>, ILogicalLimits<Length>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Y offset of the cap probe, writable within its logical limits.
     /// </summary>
     public interface ICapProbeCapProbeOffsetY : IWritableTargetValue<Length>, ILogicalLimits<Length>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL
 {
     /// <summary>
-    /// Writable target value.
+    /// Switch that enables cap probe moves, writable.
     /// </summary>
     public interface ICapProbeMovesEnabled : IWritableTargetValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Type ID of the cap probe, writable within its logical limits.
     /// </summary>
     public interface ICapProbeTypeID : IWritableTargetValue<int>, ILogicalLimits<int>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL
 {
     /// <summary>
-    /// Writable target value.
+    /// Whether the close working distance mode of the cap probe is active, writable.
     /// </summary>
     public interface ICloseWDModeIsActive : IWritableTargetValue<bool>
     {

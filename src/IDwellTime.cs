@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Dwell time of the scan, writable within its logical limits.
     /// </summary>
     public interface IDwellTime : IWritableTargetValue<Time>, ILogicalLimits<Time>
     {

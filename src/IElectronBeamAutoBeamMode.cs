@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL
 {
     /// <summary>
-    /// Writable target value.
+    /// Automatic electron beam mode of the UC and metrology mode controls, writable.
     /// </summary>
     public interface IElectronBeamAutoBeamMode : IWritableTargetValue<bool>
     {

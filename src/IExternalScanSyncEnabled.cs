@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL
 {
     /// <summary>
-    /// Writable target value.
+    /// Switch for external scan synchronization, writable.
     /// </summary>
     public interface IExternalScanSyncEnabled : IWritableTargetValue<bool>
     {

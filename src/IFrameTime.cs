@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Frame time of a beam's scan, writable within its logical limits.
     /// </summary>
     public interface IFrameTime : IWritableTargetValue<Time>, ILogicalLimits<Time>
     {

@@ -3,7 +3,7 @@ using Rendario.Applications.SAL.SharedDataTypes;
 namespace Rendario.Applications.SAL
 {
     /// <summary>
-    /// Writable actual value.
+    /// Full frame scan settings of a beam, writable.
     /// </summary>
     public interface IFullFrameSettings : IWritableActualValue<FullFrameScanSettings>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Coordinates of the compustage's 14' milling position, read-only.
     /// </summary>
     public interface INeutralMillPosition : IActualValue<Position>
     {

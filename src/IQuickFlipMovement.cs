@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL
 {
     /// <summary>
-    /// Action that can be started when it is available.
+    /// Horizontal or vertical flip of the quick flip holder, startable when it is available.
     /// </summary>
     public interface IQuickFlipMovement : IAction, IIsAvailable
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Scan interlacing of a beam's scan strategy, writable within its logical limits.
     /// </summary>
     public interface IScanInterlacing : IWritableTargetValue<int>, ILogicalLimits<int>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL
 {
     /// <summary>
-    /// Writable target value.
+    /// Switch for tilt correction, writable.
     /// </summary>
     public interface ITiltCorrectionIsOn : IWritableTargetValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL
 {
     /// <summary>
-    /// Writable target value.
+    /// Switch for the manual mode of tilt correction, writable.
     /// </summary>
     public interface ITiltCorrectionManualMode : IWritableTargetValue<bool>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Pre-tilt used by tilt correction, writable within its logical limits.
     /// </summary>
     public interface ITiltCorrectionPreTilt : IWritableTargetValue<Angle>, ILogicalLimits<Angle>
     {

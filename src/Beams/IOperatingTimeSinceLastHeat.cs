@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Operating time of the ion source since it was last heated, read-only.
     /// </summary>
     public interface IOperatingTimeSinceLastHeat : IActualValue<Time>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Pixel ratio of width over height for a beam, writable within its logical limits.
     /// </summary>
     public interface IPixelRatioWidthOverHeight : IWritableTargetValue<double>, ILogicalLimits<double>
     {

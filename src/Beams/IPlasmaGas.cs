@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable actual value.
+    /// Plasma gas of the ion beam source, writable.
     /// </summary>
     public interface IPlasmaGas : IWritableActualValue<string>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value.
+    /// Switch for the automatic mode of a shutter, writable.
     /// </summary>
     public interface IShutterIsAutomaticModeOn : IWritableTargetValue<bool>
     {

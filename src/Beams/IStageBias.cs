@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Stage bias voltage for beam deceleration, writable within its logical limits.
     /// </summary>
     public interface IStageBias : IWritableTargetValue<Voltage>, ILogicalLimits<Voltage>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Working distance of a beam, writable within its logical limits.
     /// </summary>
     public interface IWorkingDistance : IWritableTargetValue<Length>, ILogicalLimits<Length>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.FluorescenceMicroscope
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Camera exposure time of the fluorescence microscope, writable within its logical limits.
     /// </summary>
     public interface ICameraExposureTime : IWritableTargetValue<Time>, ILogicalLimits<Time>
     {

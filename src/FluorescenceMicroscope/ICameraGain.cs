@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.FluorescenceMicroscope
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Camera gain of the fluorescence microscope, writable within its logical limits.
     /// </summary>
     public interface ICameraGain : IWritableTargetValue<double>, ILogicalLimits<double>
     {

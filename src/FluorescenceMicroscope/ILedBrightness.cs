@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.FluorescenceMicroscope
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Brightness of a fluorescence microscope LED, writable within its logical limits.
     /// </summary>
     public interface ILedBrightness : IWritableTargetValue<Percent>, ILogicalLimits<Percent>
     {

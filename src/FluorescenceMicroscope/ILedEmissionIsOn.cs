@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.FluorescenceMicroscope
 {
     /// <summary>
-    /// Writable target value.
+    /// Emission state of a fluorescence microscope LED, writable.
     /// </summary>
     public interface ILedEmissionIsOn : IWritableTargetValue<bool>
     {

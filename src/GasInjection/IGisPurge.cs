@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.GasInjection
 {
     /// <summary>
-    /// Action that can be started when it is available.
+    /// Purge of one gas injection port, startable when it is available.
     /// </summary>
     public interface IGisPurge : IAction, IIsAvailable
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.GasInjection
 {
     /// <summary>
-    /// Action that can be started when it is available.
+    /// Purge of all gas injection ports at once, startable when it is available.
     /// </summary>
     public interface IGisPurgeAll : IAction, IIsAvailable
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.GasInjection
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Whether a purge of the gas injection port is recommended, read-only.
     /// </summary>
     public interface IPurgeRecommendation : IActualValue<bool>
     {

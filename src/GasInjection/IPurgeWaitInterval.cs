@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.GasInjection
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Purge wait interval of the gas injection system, writable within its logical limits.
     /// </summary>
     public interface IPurgeWaitInterval : IWritableTargetValue<Time>, ILogicalLimits<Time>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.GasInjection
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Time before purge of a gas injection port, writable within its logical limits.
     /// </summary>
     public interface ITimeBeforePurge : IWritableTargetValue<Time>, ILogicalLimits<Time>
     {

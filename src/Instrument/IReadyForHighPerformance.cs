@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Instrument
 {
     /// <summary>
-    /// Action that can be started when it is available.
+    /// Getting the instrument ready for high performance, startable when it is available.
     /// </summary>
     public interface IReadyForHighPerformance : IAction, IIsAvailable
     {

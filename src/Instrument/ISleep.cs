@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Instrument
 {
     /// <summary>
-    /// Action that can be started when it is available.
+    /// Putting the instrument to sleep, startable when it is available.
     /// </summary>
     public interface ISleep : IAction, IIsAvailable
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Instrument
 {
     /// <summary>
-    /// Action that can be started when it is available.
+    /// Waking the instrument, startable when it is available.
     /// </summary>
     public interface IWake : IAction, IIsAvailable
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Positioning
 {
     /// <summary>
-    /// Writable target value.
+    /// Switch that resets the beam shift to zero when a shift exceeds the shift limit, writable.
     /// </summary>
     public interface IAutoZeroBeamShift : IWritableTargetValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Positioning
 {
     /// <summary>
-    /// Writable actual value.
+    /// Flip stage axes locked by the system, writable.
     /// </summary>
     public interface IFlipStageLockedAxes : IWritableActualValue<StageAxisMask>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Positioning
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Axes of an initialized flip stage that are not homed, read-only.
     /// </summary>
     public interface IFlipStageNotHomedAxes : IActualValue<StageAxisMask>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Positioning
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Unavailable axes of an initialized flip stage, read-only.
     /// </summary>
     public interface IFlipStageUnavailableAxes : IActualValue<StageAxisMask>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Positioning
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Writable axes of an initialized flip stage, read-only.
     /// </summary>
     public interface IFlipStageWriteableAxes : IActualValue<StageAxisMask>
     {

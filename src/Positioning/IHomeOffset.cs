@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Positioning
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Home offset of one stage axis (R, T, X, Y or Z), writable within its logical limits.
     /// </summary>
     public interface IHomeOffset : IWritableTargetValue<double>, ILogicalLimits<double>
     {

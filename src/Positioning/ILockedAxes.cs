@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Positioning
 {
     /// <summary>
-    /// Writable actual value.
+    /// Locked axes of the stage, compustage and manipulator, writable.
     /// </summary>
     public interface ILockedAxes : IWritableActualValue<StageAxisMask>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Positioning
 {
     /// <summary>
-    /// Writable target value.
+    /// Switch for moving the stage with beam shift, writable.
     /// </summary>
     public interface IMoveWithBeamShift : IWritableTargetValue<bool>
     {

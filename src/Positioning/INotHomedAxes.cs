@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Positioning
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Axes of the stage, compustage and manipulator that are not homed, read-only.
     /// </summary>
     public interface INotHomedAxes : IActualValue<StageAxisMask>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Positioning
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Readable axes of the stage, compustage and manipulator, read-only.
     /// </summary>
     public interface IReadableAxes : IActualValue<StageAxisMask>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Positioning
 {
     /// <summary>
-    /// Writable target value.
+    /// Safe stage move option that prevents manual stage moves over a set limit, writable.
     /// </summary>
     public interface ISafeStageMoves : IWritableTargetValue<bool>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Positioning
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Y offset of the stage rotation center, writable within its logical limits.
     /// </summary>
     public interface IStageCenterY : IWritableTargetValue<Length>, ILogicalLimits<Length>
     {

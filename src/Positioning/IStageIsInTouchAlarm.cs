@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Positioning
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Whether the stage is in touch alarm, read-only.
     /// </summary>
     public interface IStageIsInTouchAlarm : IActualValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Positioning
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Unavailable stage, compustage, manipulator, rotation and tilt motor axes, read-only.
     /// </summary>
     public interface IUnavailableAxes : IActualValue<StageAxisMask>
     {

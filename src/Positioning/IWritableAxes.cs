@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Positioning
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Writable axes of the stage, compustage and manipulator, read-only.
     /// </summary>
     public interface IWritableAxes : IActualValue<StageAxisMask>
     {

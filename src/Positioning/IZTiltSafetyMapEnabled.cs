@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Positioning
 {
     /// <summary>
-    /// Writable target value.
+    /// Switch that enables the z-tilt safety map, writable.
     /// </summary>
     public interface IZTiltSafetyMapEnabled : IWritableTargetValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.RetractableDevices
 {
     /// <summary>
-    /// Writable target value.
+    /// Switch for the manipulator overlay, writable.
     /// </summary>
     public interface IManipulatorOverlayEnabled : IWritableTargetValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenCurrent
 {
     /// <summary>
-    /// Writable target value.
+    /// Switch for external measurement of the specimen current, writable.
     /// </summary>
     public interface IExternalMeasurementIsOn : IWritableTargetValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenCurrent
 {
     /// <summary>
-    /// Writable target value.
+    /// Switch for the high specimen current range, writable.
     /// </summary>
     public interface IHighCurrentRangeIsOn : IWritableTargetValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenCurrent
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Whether the specimen current value is valid, read-only.
     /// </summary>
     public interface IIsSpecimenCurrentValid : IActualValue<bool>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.SpecimenCurrent
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Measured specimen current, read-only.
     /// </summary>
     public interface ISpecimenCurrentValue : IActualValue<Current>
     {

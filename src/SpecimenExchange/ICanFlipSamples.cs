@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Whether the holder can flip samples, read-only.
     /// </summary>
     public interface ICanFlipSamples : IActualValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Whether the holder can hold a whole wafer, read-only.
     /// </summary>
     public interface ICanHoldWafer : IActualValue<bool>
     {

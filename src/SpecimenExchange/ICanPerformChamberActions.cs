@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Whether the front end module exchange device can perform chamber actions, read-only.
     /// </summary>
     public interface ICanPerformChamberActions : IActualValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Default sample of the holder, read-only.
     /// </summary>
     public interface IDefaultSample : IActualValue<ISample>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Read-only actual value.
+    /// State of the equipment front end module, read-only.
     /// </summary>
     public interface IEFEMState : IActualValue<EquipmentFrontEndModuleState>
     {

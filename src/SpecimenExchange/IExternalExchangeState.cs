@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Read-only actual value.
+    /// State of sample loading by the external exchanger, read-only.
     /// </summary>
     public interface IExternalExchangeState : IActualValue<LoadlockExternalExchangeDeviceState>
     {

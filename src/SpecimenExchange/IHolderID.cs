@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Whether a holder ID is available in the holder list, read-only.
     /// </summary>
     public interface IHolderID : IActualValue<bool>
     {

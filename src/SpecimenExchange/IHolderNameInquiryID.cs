@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Holder ID given by the holder inquiry for the holder loader, read-only.
     /// </summary>
     public interface IHolderNameInquiryID : IActualValue<int>
     {

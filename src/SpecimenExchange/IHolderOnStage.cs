@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Whether a sample holder is on the stage, read-only.
     /// </summary>
     public interface IHolderOnStage : IActualValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Action that can be started when it is available.
+    /// Initialization of an exchange robot for holder changes, startable when it is available.
     /// </summary>
     public interface IInitialize : IAction, IIsAvailable
     {

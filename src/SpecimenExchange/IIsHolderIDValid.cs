@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Whether the holder ID is valid during a holder change, read-only.
     /// </summary>
     public interface IIsHolderIDValid : IActualValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Writable target value.
+    /// Automated mode of the load lock enter and exit operations, writable.
     /// </summary>
     public interface ILoadLockAutomatedMode : IWritableTargetValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Whether the load lock is docked to the chamber, read-only.
     /// </summary>
     public interface ILoadLockChamberDocked : IActualValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Action that can be started when it is available.
+    /// Unload operation of the load lock exchange device, startable when it is available.
     /// </summary>
     public interface ILoadLockUnload : IAction, IIsAvailable
     {

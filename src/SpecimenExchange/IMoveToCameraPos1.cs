@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Action that can be started when it is available.
+    /// Move of the stage to camera position 1 in the load lock, startable when it is available.
     /// </summary>
     public interface IMoveToCameraPos1 : IAction, IIsAvailable
     {

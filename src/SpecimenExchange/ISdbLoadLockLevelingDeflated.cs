@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Whether the SDB leveling bellows are deflated, read-only.
     /// </summary>
     public interface ISdbLoadLockLevelingDeflated : IActualValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Wafer presence sensed on the internal robot, read-only.
     /// </summary>
     public interface ISenseWaferInternalRobot : IActualValue<SenseState>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Wafer presence sensed in the upper slot of the robot main arm, read-only.
     /// </summary>
     public interface ISenseWaferUpperSlot : IActualValue<SenseState>
     {

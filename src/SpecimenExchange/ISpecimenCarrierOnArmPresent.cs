@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Whether a specimen carrier is present on the exchange arm, read-only.
     /// </summary>
     public interface ISpecimenCarrierOnArmPresent : IActualValue<bool>
     {

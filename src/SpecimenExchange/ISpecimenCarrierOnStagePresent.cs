@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Whether a specimen carrier is present on the stage, read-only.
     /// </summary>
     public interface ISpecimenCarrierOnStagePresent : IActualValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Read-only actual value.
+    /// State of the specimen exchange, read-only.
     /// </summary>
     public interface ISpecimenExchangeState : IActualValue<SpecimenExchangeState>
     {

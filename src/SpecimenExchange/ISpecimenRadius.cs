@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Specimen radius used by the specimen exchange, writable within its logical limits.
     /// </summary>
     public interface ISpecimenRadius : IWritableTargetValue<Length>, ILogicalLimits<Length>
     {

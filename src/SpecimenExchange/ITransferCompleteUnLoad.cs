@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Action that can be started when it is available.
+    /// Completion of a wafer unload transfer, startable when it is available.
     /// </summary>
     public interface ITransferCompleteUnLoad : IAction, IIsAvailable
     {

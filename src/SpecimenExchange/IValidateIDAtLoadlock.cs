@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Whether the holder ID is valid when checked at the load lock, read-only.
     /// </summary>
     public interface IValidateIDAtLoadlock : IActualValue<bool>
     {

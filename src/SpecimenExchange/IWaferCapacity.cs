@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.SpecimenExchange
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Wafer capacity of the holder, read-only.
     /// </summary>
     public interface IWaferCapacity : IActualValue<int>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Target pressure paired with the EColumPressure2 reading, writable within its logical limits.
     /// </summary>
     public interface IEColumPressure2 : IWritableTargetValue<Pressure>, ILogicalLimits<Pressure>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Electron column pressure parameter, writable within its logical limits.
     /// </summary>
     public interface IEColumnPressure : IWritableTargetValue<Pressure>, ILogicalLimits<Pressure>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Target pressure of the electron column source, writable within its logical limits.
     /// </summary>
     public interface IESourcePressure : IWritableTargetValue<Pressure>, ILogicalLimits<Pressure>
     {

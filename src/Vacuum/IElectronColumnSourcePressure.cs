@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Pressure of the electron column source, read-only.
     /// </summary>
     public interface IElectronColumnSourcePressure : IActualValue<Pressure>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Pressure paired with the IColumnPressure reading, writable within its logical limits.
     /// </summary>
     public interface IIColumnPressure : IWritableTargetValue<Pressure>, ILogicalLimits<Pressure>
     {

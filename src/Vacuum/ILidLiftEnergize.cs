@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Action that can be started when it is available.
+    /// Energizing of the load lock lid lift, startable when it is available.
     /// </summary>
     public interface ILidLiftEnergize : IAction, IIsAvailable
     {

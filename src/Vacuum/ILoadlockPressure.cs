@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Target pressure of the load lock, writable within its logical limits.
     /// </summary>
     public interface ILoadlockPressure : IWritableTargetValue<Pressure>, ILogicalLimits<Pressure>
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Measured pressure of a chamber, column, IGP, source or load lock gauge, read-only.
     /// </summary>
     public interface IPressure : IActualValue<Pressure>
     {

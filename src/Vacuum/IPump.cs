@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Action that can be started when it is available.
+    /// Pumping of a vacuum compartment or the specimen chamber, startable when it is available.
     /// </summary>
     public interface IPump : IAction, IIsAvailable
     {

@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Read-only actual value.
+    /// Pressure of a vacuum compartment, read-only.
     /// </summary>
     public interface IVacuumCompartmentPressure : IActualValue<Pressure>
     {

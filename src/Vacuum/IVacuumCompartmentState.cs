@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Read-only actual value.
+    /// State of a vacuum compartment, read-only.
     /// </summary>
     public interface IVacuumCompartmentState : IActualValue<VacuumCompartmentState>
     {

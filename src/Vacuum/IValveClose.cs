@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Action that can be started when it is available.
+    /// Closing of a compartment access valve, startable when it is available.
     /// </summary>
     public interface IValveClose : IAction, IIsAvailable
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Action that can be started when it is available.
+    /// Interior access of the WCP load lock, startable when it is available.
     /// </summary>
     public interface IWCPInteriorAccess : IAction, IIsAvailable
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Action that can be started when it is available.
+    /// Locked opening of a WCP access valve for the set client ID, startable when it is available.
     /// </summary>
     public interface IWCPValveLockOpen : IAction, IIsAvailable
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Action that can be started when it is available.
+    /// Unlocking of a WCP access valve locked open, startable when it is available.
     /// </summary>
     public interface IWCPValveUnlockOpened : IAction, IIsAvailable
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Vacuum.PlasmaCleaningParam
 {
     /// <summary>
-    /// Writable target value.
+    /// Whether chamber plasma cleaning may proceed with the compustage inserted, writable.
     /// </summary>
     public interface IAllowCompustageInsertedChamberCleaning : IWritableTargetValue<bool>
     {

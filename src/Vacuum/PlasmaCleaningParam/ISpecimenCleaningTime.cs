@@ -3,7 +3,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Vacuum.PlasmaCleaningParam
 {
     /// <summary>
-    /// Writable target value with logical limits.
+    /// Specimen plasma cleaning time, writable within its logical limits.
     /// </summary>
     public interface ISpecimenCleaningTime : IWritableTargetValue<Time>, ILogicalLimits<Time>
     {
