@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable flag for whether auto rotation is on in the electron column alignment.
+    /// Whether auto rotation is on in the electron column alignment, writable.
     /// </summary>
     public interface IElectronBeamAutoRotationIsOn : IWritableTargetValue<bool>
     {

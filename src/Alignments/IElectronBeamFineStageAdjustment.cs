@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Action that runs the fine stage adjustment of the electron column; it can be started when it is available.
+    /// Fine stage adjustment of the electron column, startable when it is available.
     /// </summary>
     public interface IElectronBeamFineStageAdjustment : IAction, IIsAvailable
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable flag for whether focus centering of the electron beam is on.
+    /// Whether focus centering of the electron beam is on, writable.
     /// </summary>
     public interface IElectronBeamFocusCenteringIsOn : IWritableTargetValue<bool>
     {

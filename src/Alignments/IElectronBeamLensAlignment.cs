@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Action that runs the lens alignment of the electron column; it can be started when it is available.
+    /// Lens alignment of the electron column, startable when it is available.
     /// </summary>
     public interface IElectronBeamLensAlignment : IAction, IIsAvailable
     {

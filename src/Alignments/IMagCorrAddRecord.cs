@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Action that adds a MagCorr record; it can be started when it is available.
+    /// Adding of a MagCorr record, startable when it is available.
     /// </summary>
     public interface IMagCorrAddRecord : IAction, IIsAvailable
     {

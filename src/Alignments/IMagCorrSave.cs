@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Action that saves the MagCorr records; it can be started when it is available.
+    /// Saving of the MagCorr records, startable when it is available.
     /// </summary>
     public interface IMagCorrSave : IAction, IIsAvailable
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Alignments
 {
     /// <summary>
-    /// Writable flag for whether the single-point magnification calibration corrections are on.
+    /// Whether the single-point magnification calibration corrections are on, writable.
     /// </summary>
     public interface ISinglePointMagnificationIsOn : IWritableTargetValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.AutoFunctions
 {
     /// <summary>
-    /// Writable flag for whether autofocus reuses the current dwell time.
+    /// Whether autofocus reuses the current dwell time, writable.
     /// </summary>
     public interface IAutoFocusReuseCurrentDwell : IWritableTargetValue<bool>
     {

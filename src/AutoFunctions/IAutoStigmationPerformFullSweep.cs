@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.AutoFunctions
 {
     /// <summary>
-    /// Writable flag for whether auto stigmation performs a full sweep.
+    /// Whether auto stigmation performs a full sweep, writable.
     /// </summary>
     public interface IAutoStigmationPerformFullSweep : IWritableTargetValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.AutoFunctions
 {
     /// <summary>
-    /// Writable flag for whether auto stigmation reuses the current dwell time.
+    /// Whether auto stigmation reuses the current dwell time, writable.
     /// </summary>
     public interface IAutoStigmationReuseCurrentDwell : IWritableTargetValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.AutoFunctions
 {
     /// <summary>
-    /// Writable flag for whether auto stigmation uses the current stigmator value as its center.
+    /// Whether auto stigmation uses the current stigmator value as its center, writable.
     /// </summary>
     public interface IAutoStigmationUseCurrentStigAsCenter : IWritableTargetValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.BeamLowerOctupole
 {
     /// <summary>
-    /// Writable flag for whether the lower octupole is in isolation mode.
+    /// Whether the lower octupole is in isolation mode, writable.
     /// </summary>
     public interface IInIsolationMode : IWritableTargetValue<bool>
     {

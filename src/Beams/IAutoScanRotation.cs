@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Action that runs the automatic scan rotation of the electron beam; it can be started when it is available.
+    /// Automatic scan rotation of the electron beam, startable when it is available.
     /// </summary>
     public interface IAutoScanRotation : IAction, IIsAvailable
     {

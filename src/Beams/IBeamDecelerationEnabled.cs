@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable flag for whether beam deceleration is enabled.
+    /// Whether beam deceleration is enabled, writable.
     /// </summary>
     public interface IBeamDecelerationEnabled : IWritableTargetValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable flag for whether the beam is on.
+    /// Whether the beam is on, writable.
     /// </summary>
     public interface IBeamIsOn : IWritableTargetValue<bool>
     {

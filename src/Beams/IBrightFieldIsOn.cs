@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable flag for whether the infrared beam's bright field is on.
+    /// Whether the infrared beam's bright field is on, writable.
     /// </summary>
     public interface IBrightFieldIsOn : IWritableTargetValue<bool>
     {

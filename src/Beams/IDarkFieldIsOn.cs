@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable flag for whether the infrared beam's dark field is on.
+    /// Whether the infrared beam's dark field is on, writable.
     /// </summary>
     public interface IDarkFieldIsOn : IWritableTargetValue<bool>
     {

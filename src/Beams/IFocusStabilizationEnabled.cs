@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable flag for whether focus stabilization of the ion beam is enabled.
+    /// Whether focus stabilization of the ion beam is enabled, writable.
     /// </summary>
     public interface IFocusStabilizationEnabled : IWritableTargetValue<bool>
     {

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable flag for whether the ion beam is in fast mill mode.
+    /// Whether the ion beam is in fast mill mode, writable.
     /// </summary>
     public interface IIonFastMillMode : IWritableTargetValue<bool>
     {

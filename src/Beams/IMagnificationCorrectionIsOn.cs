@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Beams
 {
     /// <summary>
-    /// Writable flag for whether magnification correction of the electron beam is on.
+    /// Whether magnification correction of the electron beam is on, writable.
     /// </summary>
     public interface IMagnificationCorrectionIsOn : IWritableTargetValue<bool>
     {
