@@ -2,6 +2,7 @@
 // session state in memory and answers from a small fixed hardware inventory.
 using System;
 using System.Collections.Generic;
+using Rendario.Applications.SAL.Alignments;
 using Rendario.Applications.SAL.AutoFunctions;
 using Rendario.Applications.SAL.Beams;
 using Rendario.Applications.SAL.ExtendedControl;
@@ -25,7 +26,7 @@ namespace Rendario.Applications.SAL.Microscope
     /// The simulated microscope: the function groups that the library's jobs reach, and a server that
     /// runs until this object is disposed. Other function groups are null.
     /// </summary>
-    public class MicroscopeImpl : IMicroscope, IConnection, IDisposable
+    public class MicroscopeImpl : IMicroscope, IMicroscopeAlignments, IConnection, IDisposable
     {
         private readonly SALConfiguration configuration;
         private bool isServerRunning = true;
@@ -75,15 +76,15 @@ namespace Rendario.Applications.SAL.Microscope
 
         public IPatterning Patterning { get; } = new SimulatedPatterning();
 
-        public INavigationDevices NavigationDevices => null;
+        public INavigationDevices NavigationDevices { get; } = new SimulatedNavigationDevices();
 
         public IImagingDevices ImagingDevices => null;
 
         public IPositioning Positioning => null;
 
-        public IRetractableDevices RetractableDevices => null;
+        public IRetractableDevices RetractableDevices { get; } = new SimulatedRetractableDevices();
 
-        public IVacuum Vacuum => null;
+        public IVacuum Vacuum { get; } = new SimulatedVacuum();
 
         public ISpecimenExchange SpecimenExchange => null;
 
@@ -93,7 +94,16 @@ namespace Rendario.Applications.SAL.Microscope
 
         public IExtendedControl ExtendedControl => null;
 
-        public IOptionalDevices OptionalDevices => null;
+        public IOptionalDevices OptionalDevices { get; } = new SimulatedOptionalDevices();
+
+        #endregion
+
+        #region IMicroscopeAlignments
+
+        /// <summary>
+        /// The alignments: none of their subsystems is simulated.
+        /// </summary>
+        public IAlignments Alignments { get; } = new SimulatedAlignments();
 
         #endregion
 

@@ -87,5 +87,31 @@ namespace Rendario.Applications.SAL.Tests.Remote
             Assert.Contains("NoSuchProperty", message);
             Assert.Null(response.GetMethodReturnFromResponse());
         }
+
+        [Theory]
+        [InlineData("RetractableDevices->RetractableDeviceManager", "DeviceList", MethodTypeEnum.PROPERTY_GET, PostInvokeProcessingEnum.PROXY_GET_RETRACTABLE_DEVICE_LIST, null, "BsdPort, CldPort, SicdPort")]
+        [InlineData("RetractableDevices->RetractableDeviceManager", "GetStem4", MethodTypeEnum.METHOD, PostInvokeProcessingEnum.PROXY_GET_STEM4, null, "False")]
+        [InlineData("Vacuum->Compartments", "Compartments", MethodTypeEnum.PROPERTY_GET, PostInvokeProcessingEnum.PROXY_VACUUM_COMPARTMENTS_LIST, null, "A3Controllable_Chamber::Chamber::Chamber, A1Compartment_ElectronColumn::UnControllable::Electron column, A1Compartment_IonColumn::UnControllable::Ion column")]
+        [InlineData("Vacuum->Compartments", "GetCompartment", MethodTypeEnum.METHOD, PostInvokeProcessingEnum.PROXY_GET_VACUUM_COMPARTMENT, typeof(Vacuum.IIonColumnCompartement), "A1Compartment_IonColumn::UnControllable::Ion column")]
+        [InlineData("Vacuum->ServiceView", "Scheme", MethodTypeEnum.PROPERTY_GET, PostInvokeProcessingEnum.PROXY_SERVICE_VIEW_ELEMENT_LIST, null, "Gauge::Chamber gauge, Pump_Rotary::Prevacuum pump, Valve_Vacuum::Chamber valve")]
+        [InlineData("NavigationDevices", "AvailableDevices", MethodTypeEnum.METHOD, PostInvokeProcessingEnum.PROXY_NAV_DEVICES_AVAILABLE_DEVICES, null, "BulkStage, Compustage")]
+        [InlineData("OptionalDevices->Slicer->Knife", "get_AvailableVelocitiesForMove", MethodTypeEnum.METHOD, PostInvokeProcessingEnum.PROXY_SLICER_AVAILABLE_VELOCITIES_FOR_MOVE, null, "0.0001 m/s, 0.0005 m/s, 0.001 m/s")]
+        [InlineData("Alignments", "VacuumAlignments", MethodTypeEnum.PROPERTY_GET, PostInvokeProcessingEnum.NONE, null, null)]
+        public void DevicesVacuumAndAlignmentsAnswerFromTheSimulatedInventory(string target, string method, MethodTypeEnum methodType, PostInvokeProcessingEnum kind, Type genericArgument, string expected)
+        {
+            var request = RequestCreator.CreateMethodRequest(method, methodType);
+            request.ToStringMethodName = kind.ToString();
+            if (genericArgument != null)
+            {
+                request.AddGenericTypeArguments(new[] { genericArgument });
+            }
+
+            var response = Send(request, target);
+
+            Assert.False(response.ExceptionOccurred, response.ExceptionMessage);
+            object value = response.GetMethodReturnFromResponse();
+            var items = value as System.Collections.IEnumerable;
+            Assert.Equal(expected, value is string || items == null ? value?.ToString() : string.Join(", ", items.Cast<object>()));
+        }
     }
 }
