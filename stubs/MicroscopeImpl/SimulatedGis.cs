@@ -2,6 +2,7 @@
 using Rendario.Applications.SAL.GasInjection;
 using Rendario.Applications.SAL.Infrastructure;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Rendario.Applications.SAL.Microscope
 {
@@ -39,11 +40,19 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public GasInjectionSettings GasInjectionSettings { get; }
 
+        /// <summary>
+        /// Gets the port with the given gas, or null when no port has it.
+        /// </summary>
+        public IGisPort GetPortByGasType(string gasType) => Ports.FirstOrDefault(port => port.GasType == gasType);
+
+        /// <summary>
+        /// Gets the port with the given name, or null when no port has it.
+        /// </summary>
+        public IGisPort GetPortByName(string portName) => Ports.FirstOrDefault(port => port.Name == portName);
+
         // Members no job reaches.
         IGisPurgeAll IGis.PurgeAll { get => default; }
         IPurgeWaitInterval IGis.PurgeWaitInterval { get => default; }
-        IGisPort IGis.GetPortByGasType(string gasType) => default;
-        IGisPort IGis.GetPortByName(string portName) => default;
         void IGis.RetractAllNeedles() { }
     }
 }

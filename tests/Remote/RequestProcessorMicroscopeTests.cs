@@ -87,5 +87,63 @@ namespace Rendario.Applications.SAL.Tests.Remote
             Assert.Contains("NoSuchProperty", message);
             Assert.Null(response.GetMethodReturnFromResponse());
         }
+
+        [Theory]
+        [InlineData(PostInvokeProcessingEnum.PROXY_GISPORT)]
+        [InlineData(PostInvokeProcessingEnum.PROXY_PATTERNING_APP)]
+        [InlineData(PostInvokeProcessingEnum.PROXY_CLONE_PATTERN)]
+        [InlineData(PostInvokeProcessingEnum.PROXY_CREATE_PATTERN_LIST)]
+        [InlineData(PostInvokeProcessingEnum.PROXY_ENGINE_GET_PATTERN)]
+        [InlineData(PostInvokeProcessingEnum.PROXY_ENGINE_ALL_PATTERN_LIST)]
+        [InlineData(PostInvokeProcessingEnum.PROXY_ENGINE_REMOVE_ALL_PATTERNS)]
+        public void PatterningAndGisRequestsAnswerWithTheSimulatedValues(PostInvokeProcessingEnum kind)
+        {
+            string separator = FunctionGroupChaining.FGCSeparator, factory = "Patterning" + separator + "PatternFactory", engine = "Patterning" + separator + "PatterningEngine";
+            string Key(string owner, string method, params object[] arguments) => FunctionGroupChaining.MakeGetXYZInterfaceTargetKey(owner, true, method, arguments);
+
+            // Every row first adds the line SimulateCreatePatterns created to the engine (an error answer if the
+            // request cannot reach it), then creates a line with the application got by name.
+            processor.SimulateCreatePatterns();
+            string simulatedLine = Key(factory, "CreateLine", BeamType.Electron, "Si", new Point<Length>(0d, 0d), new Point<Length>(0d, 0d), new Length(1d, Rendario.Common.Types.SIPrefix.Micro) / 2);
+            var id = (int)Answer(engine, "AddAndGetID", PostInvokeProcessingEnum.PROXY_ENGINE_ADD_PATTERN, (typeof(Patterning.IPattern), FunctionGroupChaining.MakePatternRemoteParameterSubstitution(-1, FunctionGroupChaining.AppendDuplicateCreateObjectIndex(simulatedLine, 0))));
+            Assert.Equal("Si", Answer(Key("Patterning", "GetPatterningApplicationByName", "Si"), "GetPatterningApplicationByName", PostInvokeProcessingEnum.PROXY_PATTERNING_APP, "Si"));
+            var (start, end, depth) = (new Point<Length>(0d, 0d), new Point<Length>(1e-6, 0d), new Length(1e-7));
+            string lineKey = Key(factory, "CreateLine", BeamType.Ion, "Si", start, end, depth);
+            var line = (string)Answer(lineKey, "CreateLine", PostInvokeProcessingEnum.PROXY_CREATE_PATTERN, BeamType.Ion, (typeof(Patterning.IPatterningApplication), "Si"), start, end, depth);
+
+            var none = new object[0];
+            var (target, method, arguments, expected) = kind switch
+            {
+                PostInvokeProcessingEnum.PROXY_GISPORT => (Key("GasInjection" + separator + "Gis", "GetPortByName", "Port2"), "GetPortByName", new object[] { "Port2" }, (object)"Single::C dep::Port2"),
+                PostInvokeProcessingEnum.PROXY_PATTERNING_APP => (Key("Patterning", "GetPatterningApplicationByName", "Pt dep"), "GetPatterningApplicationByName", new object[] { "Pt dep" }, "Pt dep"),
+                PostInvokeProcessingEnum.PROXY_CLONE_PATTERN => (line, "Clone", none, "Line::" + FunctionGroupChaining.AppendDuplicateCreateObjectIndex(lineKey, 1)),
+                PostInvokeProcessingEnum.PROXY_CREATE_PATTERN_LIST => (Key("Patterning", "CreatePatternList"), "CreatePatternList", none, FunctionGroupChaining.AppendDuplicateCreateObjectIndex(Key("Patterning", "CreatePatternList"), 0)),
+                PostInvokeProcessingEnum.PROXY_ENGINE_GET_PATTERN => (Key(engine, "GetPatternParametersFromServer", id), "GetPatternParametersFromServer", new object[] { id }, "Line::" + id),
+                PostInvokeProcessingEnum.PROXY_ENGINE_ALL_PATTERN_LIST => (Key(engine, "GetAllPatterns"), "GetAllPatterns", none, new List<string> { "Line::" + id }),
+                _ => (engine, "RemoveAllPatterns", none, null),
+            };
+
+            Assert.Equal(expected, Answer(target, method, kind, arguments));
+            Assert.Equal(kind == PostInvokeProcessingEnum.PROXY_ENGINE_REMOVE_ALL_PATTERNS ? 0 : 1, Microscope.GetMicroscopeInterface().Patterning.PatterningEngine.GetAllPatterns().Count);
+        }
+
+        /// <summary>
+        /// Sends the method with the arguments to the target, got afresh, as a request of the kind, through JSON both
+        /// ways, and gives back the answer; a (type, text) argument is sent as the text standing for that type.
+        /// </summary>
+        private object Answer(string target, string method, PostInvokeProcessingEnum kind, params object[] arguments)
+        {
+            var request = RequestCreator.CreateMethodRequest(method);
+            request.ToStringMethodName = kind.ToString();
+            foreach (object argument in arguments)
+            {
+                request = argument is (Type type, string text) ? request.AddReplacementStringParameter(type, text) : request.Inspect_AndAddParameter(argument.GetType(), argument);
+            }
+
+            var received = JsonConvert.DeserializeObject<MethodRequest>(JsonConvert.SerializeObject(request));
+            var response = JsonConvert.DeserializeObject<MethodResponse>(JsonConvert.SerializeObject(processor.ProcessMicroscopeRequest(received, new MicroscopeTargetDescription(target, true))));
+            Assert.False(response.ExceptionOccurred, response.ExceptionMessage);
+            return response.GetMethodReturnFromResponse();
+        }
     }
 }
