@@ -85,7 +85,7 @@ namespace Rendario.Applications.SAL.Microscope
 
         public IVacuum Vacuum => null;
 
-        public ISpecimenExchange SpecimenExchange => null;
+        public ISpecimenExchange SpecimenExchange { get; } = new SimulatedSpecimenExchange();
 
         public IInstrumentServices InstrumentServices { get; } = new SimulatedInstrumentServices();
 

@@ -87,5 +87,52 @@ namespace Rendario.Applications.SAL.Tests.Remote
             Assert.Contains("NoSuchProperty", message);
             Assert.Null(response.GetMethodReturnFromResponse());
         }
+
+        [Theory]
+        [InlineData(PostInvokeProcessingEnum.PROXY_IHolderList_with_IMuliSampleHolder2_items, "SpecimenExchange", "get_SampleHolders", "1,2")]
+        [InlineData(PostInvokeProcessingEnum.PROXY_IMultiSampleHolder2, "SpecimenExchange->SampleHolders", "get_CurrentHolder", "1")]
+        [InlineData(PostInvokeProcessingEnum.PROXY_IHolderSampleList, "SpecimenExchange->Holder->+get_HolderSamples", "get_HolderSamples", "Si wafer,Lamella")]
+        [InlineData(PostInvokeProcessingEnum.PROXY_IHolderSample, "SpecimenExchange->Holder->HolderSamples", "get_ActiveSample", "Lamella")]
+        [InlineData(PostInvokeProcessingEnum.PROXY_ISample, "SpecimenExchange->Holder->Samples", "get_ActiveSample", "1")]
+        [InlineData(PostInvokeProcessingEnum.PROXY_GRIDHOLDER_LIST_OF_HOLDERS, "SpecimenExchange->GridHolderProvider", "GetGridHoldersForHolder+1", "2")]
+        [InlineData(PostInvokeProcessingEnum.PROXY_GRIDHOLDER_LIST_OF_GRIDS, "SpecimenExchange->GridHolderProvider->+GetGridHolder+1+GH1", "get_Grids", "G1,G2")]
+        [InlineData(PostInvokeProcessingEnum.PROXY_EXCHANGE_DEVICES_LIST, "SpecimenExchange->ExchangeDevices", "get_Devices", "LoadLock::Load lock")]
+        [InlineData(PostInvokeProcessingEnum.PROXY_GET_EXCHANGE_DEVICE, "SpecimenExchange->ExchangeDevices", "GetExchangeDevice<ILoadLockExchangeDevice>", "LoadLock::Load lock")]
+        [InlineData(PostInvokeProcessingEnum.PROXY_LOADLOCK_INT_EXT_EXCHANGE, "SpecimenExchange->ExchangeDevices->+GetExchangeDevice<ILoadLockExchangeDevice>", "get_ExteriorExchange", "ExteriorExchangeHolderLoader")]
+        public void SpecimenExchangeKindsAnswerWithTheSimulatedInventory(PostInvokeProcessingEnum kind, string target, string member, string expected)
+        {
+            string getTarget = target.Split(new[] { FunctionGroupChaining.FGCSeparator }, StringSplitOptions.None).Last();
+            if (getTarget.StartsWith("+") && getTarget != "+" + member)
+            {
+                Send(SpecimenExchangeRequest(getTarget.Substring(1)), target);      // the get-target request that caches the target
+            }
+            var request = SpecimenExchangeRequest(member);
+            request.ToStringMethodName = kind.ToString();
+
+            var response = Send(request, target);
+
+            Assert.False(response.ExceptionOccurred, response.ExceptionMessage);
+            object value = response.GetMethodReturnFromResponse();
+            Assert.Equal(expected, value is System.Collections.IEnumerable list && !(value is string) ? string.Join(",", list.Cast<object>()) : value?.ToString());
+        }
+
+        /// <summary>
+        /// A request for a member written as in a target key: the name, then "+argument"s (strings) or a
+        /// specimen-exchange type argument in angle brackets.
+        /// </summary>
+        private static MethodRequest SpecimenExchangeRequest(string member)
+        {
+            string[] parts = member.Split('+', '<', '>');
+            var request = RequestCreator.CreateMethodRequest(parts[0]);
+            if (member.Contains("<"))
+            {
+                return request.AddGenericTypeArguments(new[] { Type.GetType("Rendario.Applications.SAL.SpecimenExchange." + parts[1] + ", Rendario.Applications.SAL", true) });
+            }
+            foreach (string argument in parts.Skip(1))
+            {
+                request.Inspect_AndAddParameter(typeof(string), argument);
+            }
+            return request;
+        }
     }
 }

@@ -1,0 +1,15 @@
+// Simulated stand-in for the microscope, which is a device and is not rebuilt here: the interior exchange of a load lock, a holder loader.
+using Rendario.Applications.SAL.SpecimenExchange;
+
+namespace Rendario.Applications.SAL.Microscope
+{
+    /// <summary>
+    /// The interior exchange of a load lock, a holder loader.
+    /// </summary>
+    public class SimulatedInteriorExchangeLoader : IInternalExchangeHolderLoader
+    {
+        // Members no job reaches.
+        bool IIsAvailable.IsAvailable { get => default; }
+        IInitialize IInternalExchangeHolderLoader.Initialize { get => default; }
+    }
+}
