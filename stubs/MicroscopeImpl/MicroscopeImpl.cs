@@ -86,7 +86,7 @@ namespace Rendario.Applications.SAL.Microscope
 
         public IVacuum Vacuum { get; } = new SimulatedVacuum();
 
-        public ISpecimenExchange SpecimenExchange => null;
+        public ISpecimenExchange SpecimenExchange { get; } = new SimulatedSpecimenExchange();
 
         public IInstrumentServices InstrumentServices { get; } = new SimulatedInstrumentServices();
 
