@@ -64,23 +64,15 @@ namespace Rendario.Applications.SAL.Microscope
             return functionGroupProxy;
         }
 
-        public IAutoFunctions AutoFunctions => null;
-
         public IBeams Beams { get; }
 
         public IGasInjection GasInjection { get; }
 
         public IImaging Imaging { get; } = new SimulatedImaging();
 
-        public IInstrument Instrument => null;
-
         public IPatterning Patterning { get; } = new SimulatedPatterning();
 
         public INavigationDevices NavigationDevices { get; } = new SimulatedNavigationDevices();
-
-        public IImagingDevices ImagingDevices => null;
-
-        public IPositioning Positioning => null;
 
         public IRetractableDevices RetractableDevices { get; } = new SimulatedRetractableDevices();
 
@@ -89,10 +81,6 @@ namespace Rendario.Applications.SAL.Microscope
         public ISpecimenExchange SpecimenExchange { get; } = new SimulatedSpecimenExchange();
 
         public IInstrumentServices InstrumentServices { get; } = new SimulatedInstrumentServices();
-
-        public ISpecimenCurrent SpecimenCurrent => null;
-
-        public IExtendedControl ExtendedControl => null;
 
         public IOptionalDevices OptionalDevices { get; } = new SimulatedOptionalDevices();
 
@@ -175,21 +163,10 @@ namespace Rendario.Applications.SAL.Microscope
             return isConnected;
         }
 
-        public bool IsOffline()
-        {
-            return false;
-        }
-
         public bool IsSessionConnected()
         {
             return isConnected && isSessionStarted;
         }
-
-        public void SetClientAppName(string appname)
-        {
-        }
-
-        public bool IsRpcAvailable => isServerRunning;
 
         /// <summary>
         /// True until this object is disposed.
@@ -206,5 +183,16 @@ namespace Rendario.Applications.SAL.Microscope
             isServerRunning = false;
             isConnected = false;
         }
+
+        // Members no job reaches.
+        IAutoFunctions IMicroscope.AutoFunctions { get => default; }
+        IInstrument IMicroscope.Instrument { get => default; }
+        IImagingDevices IMicroscope.ImagingDevices { get => default; }
+        IPositioning IMicroscope.Positioning { get => default; }
+        ISpecimenCurrent IMicroscope.SpecimenCurrent { get => default; }
+        IExtendedControl IMicroscope.ExtendedControl { get => default; }
+        bool IConnection.IsOffline() => default;
+        void IConnection.SetClientAppName(string appname) { }
+        bool IConnection.IsRpcAvailable { get => default; }
     }
 }

@@ -31,10 +31,9 @@ namespace Rendario.Applications.SAL.Microscope
 
         public IIonBeam IonBeam { get; } = new SimulatedIonBeam();
 
-        public IBeam this[BeamType beamType] => beamType == BeamType.Electron ? ElectronBeam : beamType == BeamType.Ion ? (IBeam)IonBeam : null;
-
         // Members no job reaches.
         IInfraredBeam IBeams.InfraredBeam { get => default; }
         INavCamBeam IBeams.NavCamBeam { get => default; }
+        IBeam IBeams.this[BeamType beamType] { get => default; }
     }
 }

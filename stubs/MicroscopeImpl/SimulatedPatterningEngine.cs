@@ -50,20 +50,11 @@ namespace Rendario.Applications.SAL.Microscope
         public void RemoveAllPatterns() => patterns.Clear();
 
         /// <summary>
-        /// When both patterns have the same shape and the first is in the engine, the second takes its ID and its
-        /// place and is returned; otherwise the first is returned unchanged.
+        /// Gives the pattern with the updated values, the second, when both patterns have the same shape; otherwise
+        /// the first, unchanged. The engine's patterns are not touched: the caller adds the result.
         /// </summary>
         public IPattern UpdatePatternParameters(IPattern update, IPattern patternWithUpdatedValues)
-        {
-            if (update.GetType() != patternWithUpdatedValues.GetType() || !patterns.ContainsKey(update.ID))
-            {
-                return update;
-            }
-
-            patternWithUpdatedValues.ID = update.ID;
-            patterns[update.ID] = patternWithUpdatedValues;
-            return patternWithUpdatedValues;
-        }
+            => update.GetType() == patternWithUpdatedValues.GetType() ? patternWithUpdatedValues : update;
 
         /// <summary>
         /// Patterns the added patterns, which are removed afterwards.
