@@ -18,7 +18,7 @@ namespace Rendario.Applications.SAL.RemoteMicroscopeRequest.Converters
         private static TQuantity[] ConstructFieldsForGenericQuantity<TQuantity>(string serializedGenericQuantity)
             where TQuantity : Quantity, new()
         {
-            string[] fieldAssignments = serializedGenericQuantity.Trim().TrimStart(charsObjectStart).TrimEnd(charsObjectEnd).Split(',');
+            string[] fieldAssignments = serializedGenericQuantity.TrimStart(charsObjectStart).TrimEnd(charsObjectEnd).Split(',');
             var fields = new TQuantity[fieldAssignments.Length];
             for (int i = 0; i < fieldAssignments.Length; i++)
             {

@@ -1,6 +1,4 @@
 // Replacement for the maker's library (not available here), written from the callers in src/.
-using System.ComponentModel;
-
 namespace Rendario.Common.Quantities
 {
     /// <summary>
@@ -8,7 +6,6 @@ namespace Rendario.Common.Quantities
     /// "Min:{X=0 m,Y=0 m} Max:{X=1 m,Y=1 m}".
     /// </summary>
     /// <typeparam name="T">Type of the bounds.</typeparam>
-    [TypeConverter(typeof(QuantityTextConverter))]
     public class Limit<T>
     {
         /// <summary>

@@ -61,7 +61,7 @@ namespace Rendario.Common.Quantities
 
         private static double RoundSignificantDigits(double value, uint significantDigits)
         {
-            if (value == 0 || double.IsNaN(value) || double.IsInfinity(value))
+            if (value == 0)
             {
                 return value;
             }

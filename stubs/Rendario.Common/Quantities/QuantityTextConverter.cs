@@ -7,8 +7,8 @@ using System.Linq;
 namespace Rendario.Common.Quantities
 {
     /// <summary>
-    /// Converts quantities, <see cref="Point{T}"/>, <see cref="Size{T}"/>, <see cref="Rectangle{T}"/> and
-    /// <see cref="Limit{T}"/> to their text, and all but limits back, so that Json.NET writes them as that string.
+    /// Converts quantities, <see cref="Point{T}"/>, <see cref="Size{T}"/> and <see cref="Rectangle{T}"/> to
+    /// their text and back, so that Json.NET writes and reads them as that string.
     /// </summary>
     public class QuantityTextConverter : TypeConverter
     {
@@ -30,29 +30,16 @@ namespace Rendario.Common.Quantities
         }
 
         /// <inheritdoc/>
-        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
-        {
-            return destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
-        }
-
-        /// <inheritdoc/>
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
-            return value is string text ? Parse(type, text.Trim()) : base.ConvertFrom(context, culture, value);
-        }
-
-        /// <inheritdoc/>
-        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
-        {
-            return destinationType == typeof(string) ? value?.ToString() : base.ConvertTo(context, culture, value, destinationType);
+            return value is string text ? Parse(type, text) : base.ConvertFrom(context, culture, value);
         }
 
         private static object Parse(Type type, string text)
         {
             if (!type.IsGenericType)
             {
-                double number = double.Parse(text.Split(' ')[0], CultureInfo.InvariantCulture);
-                return type == typeof(double) ? number : Activator.CreateInstance(type, number);
+                return Activator.CreateInstance(type, double.Parse(text.Split(' ')[0], CultureInfo.InvariantCulture));
             }
 
             Type inner = type.GetGenericArguments()[0];

@@ -1,6 +1,4 @@
 // Replacement for the maker's library (not available here), written from the callers in src/.
-using System.Globalization;
-
 namespace Rendario.Common.Quantities
 {
     /// <summary>
@@ -45,11 +43,11 @@ namespace Rendario.Common.Quantities
         public bool IsEmpty => Width < 0;
 
         /// <summary>
-        /// Returns "Empty" for the empty rectangle, else "x,y,width,height" in the invariant culture.
+        /// Returns "Empty" for the empty rectangle, which is the text its callers test for.
         /// </summary>
         public override string ToString()
         {
-            return IsEmpty ? "Empty" : string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3}", X, Y, Width, Height);
+            return IsEmpty ? "Empty" : base.ToString();
         }
     }
 }

@@ -1,6 +1,4 @@
 // Replacement for the maker's library (not available here), written from the callers in src/.
-using System.Globalization;
-
 namespace Rendario.Common.Quantities
 {
     /// <summary>
@@ -33,11 +31,11 @@ namespace Rendario.Common.Quantities
         public bool IsEmpty => Width < 0;
 
         /// <summary>
-        /// Returns "Empty" for the empty size, else "width,height" in the invariant culture.
+        /// Returns "Empty" for the empty size, which is the text its callers test for.
         /// </summary>
         public override string ToString()
         {
-            return IsEmpty ? "Empty" : string.Format(CultureInfo.InvariantCulture, "{0},{1}", Width, Height);
+            return IsEmpty ? "Empty" : base.ToString();
         }
     }
 }

@@ -7,13 +7,6 @@ namespace Rendario.Common.Quantities
     public class Time : Quantity
     {
         /// <summary>
-        /// Constructor: zero.
-        /// </summary>
-        public Time() : base(0d)
-        {
-        }
-
-        /// <summary>
         /// Constructor.
         /// </summary>
         /// <param name="value">The value in seconds.</param>
