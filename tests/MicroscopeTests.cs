@@ -7,26 +7,16 @@ using System.Reflection;
 using System.Reflection.Emit;
 using System.Threading;
 using Rendario.Applications.SAL.Infrastructure;
-using Rendario.Applications.SAL.Tests;
+using Rendario.Applications.SAL.Tests.Infrastructure;
 using Xunit;
 using SimulatedMicroscope = MicroscopeImpl::Rendario.Applications.SAL.Microscope.MicroscopeImpl;
 
 namespace Rendario.Applications.SAL.Tests
 {
     [Collection(MicroscopeCollection.Name)]
-    public class MicroscopeTests : IDisposable
+    public class MicroscopeTests : FreshMicroscope
     {
         private static readonly string salDirectory = Path.GetDirectoryName(typeof(Microscope).Assembly.Location);
-
-        public MicroscopeTests()
-        {
-            MicroscopeState.Reset();
-        }
-
-        public void Dispose()
-        {
-            MicroscopeState.Reset();
-        }
 
         [Fact]
         public void WithoutConfigTheSimulatedMicroscopeIsLoadedWithTheDefaultSettings()
@@ -42,7 +32,7 @@ namespace Rendario.Applications.SAL.Tests
         [Fact]
         public void WithConfigTheMicroscopeIsCreatedWithACopyOfIt()
         {
-            var config = ConfigurationFromText("<SALConfiguration><Connection><ServerAddress>scope-7</ServerAddress></Connection></SALConfiguration>");
+            var config = SettingsXml.Parse("<Connection><ServerAddress>scope-7</ServerAddress></Connection>");
             Microscope.Config = config;
             config.ConnectionSettings.ServerAddress = "changed after";
 
@@ -63,7 +53,7 @@ namespace Rendario.Applications.SAL.Tests
         [Fact]
         public void IsRunningChangedIsRaisedWhenTheServerStops()
         {
-            var microscope = new SimulatedMicroscope(ConfigurationFromText("<SALConfiguration/>"));
+            var microscope = new SimulatedMicroscope();
             MicroscopeBackdoor.SetMicroscopeInterface(microscope);
             Assert.True(Microscope.IsRunning);
 
@@ -130,20 +120,6 @@ namespace Rendario.Applications.SAL.Tests
             {
                 File.Delete(Path.Combine(salDirectory, "SalXTRemote.xml"));
                 Directory.Delete(remoteFolder, true);
-            }
-        }
-
-        private static SALConfiguration ConfigurationFromText(string xml)
-        {
-            string path = Path.GetTempFileName();
-            try
-            {
-                File.WriteAllText(path, xml);
-                return SALConfiguration.CreateFromXMLFile(path);
-            }
-            finally
-            {
-                File.Delete(path);
             }
         }
 

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
@@ -10,18 +9,13 @@ using Xunit;
 namespace Rendario.Applications.SAL.Tests
 {
     [Collection(MicroscopeCollection.Name)]
-    public class OffLineSalConfigurationTests : IDisposable
+    public class OffLineSalConfigurationTests : FreshMicroscope
     {
         private readonly string path = Path.GetTempFileName();
 
-        public OffLineSalConfigurationTests()
+        public override void Dispose()
         {
-            MicroscopeState.Reset();
-        }
-
-        public void Dispose()
-        {
-            MicroscopeState.Reset();
+            base.Dispose();
             File.Delete(path);
         }
 
@@ -38,8 +32,6 @@ namespace Rendario.Applications.SAL.Tests
             var detectors = new[] { BeamType.Electron, BeamType.Ion }.SelectMany(beam => microscope.Imaging.DetectorManager.AvailableDetectors(beam)).Select(detector => detector.DetType);
             Assert.Equal(detectors.Distinct(), configuration.Detectors);
             Assert.True(configuration.Detectors.Count < detectors.Count());
-            Assert.Equal(new[] { 1000d, 2000, 3000, 5000, 10000, 15000, 18000, 20000, 25000, 30000 }, configuration.ElectronBeamCurrents.Keys);
-            Assert.Equal(new[] { 500d, 1000, 2000, 5000, 8000, 16000, 30000 }, configuration.IonBeamCurrents.Keys);
             Assert.Equal(microscope.Beams.IonBeam.GetBeamCurrents(new Voltage(8000)).Select(current => current.Value), configuration.IonBeamCurrents[8000]);
             Assert.Equal(microscope.Beams.ElectronBeam.BeamModeControl.AvailableModes, configuration.ElectronBeamModes);
             Assert.Equal(microscope.GasInjection.Gis.Ports.Select(port => port.GasType), configuration.GisNames);

@@ -13,7 +13,7 @@ namespace Rendario.Applications.SAL.Tests.Infrastructure
             var connection = new ConnectionSettings();
 
             connection.Deserialize(SettingsXml.Element(
-                "<Connection>\n  <!-- main server -->\n  <ServerAddress>em-server</ServerAddress>\n</Connection>", preserveWhitespace: true));
+                "<Connection>\n  <ServerAddress>em-server</ServerAddress>\n</Connection>", preserveWhitespace: true));
 
             Assert.Equal("em-server", connection.ServerAddress);
         }

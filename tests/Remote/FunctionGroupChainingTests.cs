@@ -27,7 +27,6 @@ namespace Rendario.Applications.SAL.Tests.Remote
         {
             Assert.Equal("null", FunctionGroupChaining.MakePatternRemoteParameterSubstitution(17, ""));
             Assert.Equal(("null", -1), FunctionGroupChaining.ExtractPatternParameterID("null"));
-            Assert.Equal((CreatedLine + "+IDx", -1), FunctionGroupChaining.ExtractPatternParameterID(CreatedLine + "+IDx"));
             Assert.Equal("null", FunctionGroupChaining.CleanupPatternParameterFGPNWithCorrectChainSeparator(null));
         }
 

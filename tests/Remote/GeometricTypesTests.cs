@@ -31,14 +31,12 @@ namespace Rendario.Applications.SAL.Tests.Remote
         [MemberData(nameof(PeerGeometry))]
         public void ParameterOfAPeerGeometricTypeIsReadAsTheSystemWindowsType(object sent, object expected)
         {
-            ParameterTypeDescription parameter = RequestCreator.CreateMethodRequest("Do").Inspect_AndAddParameter(sent.GetType(), sent).MethodParameters[0];
-            string assemblyName = parameter.AssemblyName;
-            string typeFullName = parameter.TypeFullName;
+            // The System.Windows value's own Equals(Point), Equals(Size) or Equals(Rect) takes the parameter read on this side.
+            MethodRequest request = RequestCreator.CreateMethodRequest(nameof(Equals)).Inspect_AndAddParameter(sent.GetType(), sent);
 
-            MethodReflection.MapTypeAndAssemblyName(ref assemblyName, ref typeFullName);
-            var type = MethodReflection.GetTypeFromFullNameAndAssemblyName(typeFullName, assemblyName, false);
+            MethodResponse response = new RequestProcessor(false).ProcessTargetRequest(request, new TypeDescription(expected));
 
-            Assert.Equal(expected, ParameterInspection.DeserializeInstance(parameter.InstanceValue, type, parameter.TypeFullName));
+            Assert.Equal(true, response.GetMethodReturnFromResponse());
         }
 
         [Fact]

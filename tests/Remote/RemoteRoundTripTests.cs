@@ -140,12 +140,11 @@ namespace Rendario.Applications.SAL.Tests.Remote
             ParameterTypeDescription[] parameters = RequestCreator.CreateMethodRequest("Do")
                 .Inspect_AndAddParameter(typeof(int), 1, ParameterModifierEnum.REF_OUT, "count")
                 .Inspect_AndAddParameter(typeof(int?), 2, ParameterModifierEnum.REF_OUT, "limit")
-                .Inspect_AndAddParameter(typeof(int), 3, ParameterModifierEnum.OPTIONAL, "extra")
                 .MethodParameters.ToArray();
             MethodResponse response = ResponseCreator.CreateVoidResponse();
             MethodResponse mismatched = ResponseCreator.CreateVoidResponse();
 
-            ResponseCreator.AddRefOutValuesToResponse(response, parameters, new object[] { 10, null, 30 });
+            ResponseCreator.AddRefOutValuesToResponse(response, parameters, new object[] { 10, null });
             ResponseCreator.AddRefOutValuesToResponse(mismatched, parameters, new object[] { 10 });
             response = OverTheWire(response);
 

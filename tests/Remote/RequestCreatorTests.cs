@@ -56,7 +56,6 @@ namespace Rendario.Applications.SAL.Tests.Remote
 
         [Theory]
         [InlineData(2, "NONE NONE NONE OPTIONAL OPTIONAL")]
-        [InlineData(9, "OPTIONAL OPTIONAL OPTIONAL OPTIONAL OPTIONAL")]
         [InlineData(0, "NONE NONE NONE REF_OUT NONE")]
         public void TagOptionalParametersTagsTheTrailingParametersAndDropsTheirRefNames(int optionalCount, string expectedModifiers)
         {

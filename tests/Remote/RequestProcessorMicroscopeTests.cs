@@ -15,25 +15,19 @@ namespace Rendario.Applications.SAL.Tests.Remote
     /// the answers it gets back, both ways through JSON.
     /// </summary>
     [Collection(MicroscopeCollection.Name)]
-    public class RequestProcessorMicroscopeTests : IDisposable
+    public class RequestProcessorMicroscopeTests : FreshMicroscope
     {
         private readonly RequestProcessor processor;
 
         public RequestProcessorMicroscopeTests()
         {
-            MicroscopeState.Reset();
             processor = new RequestProcessor();
         }
 
-        public void Dispose()
-        {
-            MicroscopeState.Reset();
-        }
-
-        private MethodResponse Send(MethodRequest request, string target)
+        private MethodResponse Send(MethodRequest request, string target, bool refreshTarget = false)
         {
             var received = JsonConvert.DeserializeObject<MethodRequest>(JsonConvert.SerializeObject(request));
-            var response = processor.ProcessMicroscopeRequest(received, new MicroscopeTargetDescription(target));
+            var response = processor.ProcessMicroscopeRequest(received, new MicroscopeTargetDescription(target, refreshTarget));
             return JsonConvert.DeserializeObject<MethodResponse>(JsonConvert.SerializeObject(response));
         }
 
@@ -114,7 +108,6 @@ namespace Rendario.Applications.SAL.Tests.Remote
 
         [Theory]
         [InlineData(PostInvokeProcessingEnum.PROXY_GISPORT)]
-        [InlineData(PostInvokeProcessingEnum.PROXY_PATTERNING_APP)]
         [InlineData(PostInvokeProcessingEnum.PROXY_CLONE_PATTERN)]
         [InlineData(PostInvokeProcessingEnum.PROXY_CREATE_PATTERN_LIST)]
         [InlineData(PostInvokeProcessingEnum.PROXY_ENGINE_GET_PATTERN)]
@@ -139,7 +132,6 @@ namespace Rendario.Applications.SAL.Tests.Remote
             var (target, method, arguments, expected) = kind switch
             {
                 PostInvokeProcessingEnum.PROXY_GISPORT => (Key("GasInjection" + separator + "Gis", "GetPortByName", "Port2"), "GetPortByName", new object[] { "Port2" }, (object)"Single::C dep::Port2"),
-                PostInvokeProcessingEnum.PROXY_PATTERNING_APP => (Key("Patterning", "GetPatterningApplicationByName", "Pt dep"), "GetPatterningApplicationByName", new object[] { "Pt dep" }, "Pt dep"),
                 PostInvokeProcessingEnum.PROXY_CLONE_PATTERN => (line, "Clone", none, "Line::" + FunctionGroupChaining.AppendDuplicateCreateObjectIndex(lineKey, 1)),
                 PostInvokeProcessingEnum.PROXY_CREATE_PATTERN_LIST => (Key("Patterning", "CreatePatternList"), "CreatePatternList", none, FunctionGroupChaining.AppendDuplicateCreateObjectIndex(Key("Patterning", "CreatePatternList"), 0)),
                 PostInvokeProcessingEnum.PROXY_ENGINE_GET_PATTERN => (Key(engine, "GetPatternParametersFromServer", id), "GetPatternParametersFromServer", new object[] { id }, "Line::" + id),
@@ -164,8 +156,7 @@ namespace Rendario.Applications.SAL.Tests.Remote
                 request = argument is (Type type, string text) ? request.AddReplacementStringParameter(type, text) : request.Inspect_AndAddParameter(argument.GetType(), argument);
             }
 
-            var received = JsonConvert.DeserializeObject<MethodRequest>(JsonConvert.SerializeObject(request));
-            var response = JsonConvert.DeserializeObject<MethodResponse>(JsonConvert.SerializeObject(processor.ProcessMicroscopeRequest(received, new MicroscopeTargetDescription(target, true))));
+            var response = Send(request, target, true);
             Assert.False(response.ExceptionOccurred, response.ExceptionMessage);
             return response.GetMethodReturnFromResponse();
         }

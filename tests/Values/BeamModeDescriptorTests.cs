@@ -15,6 +15,5 @@ namespace Rendario.Applications.SAL.Tests.Values
             Assert.True(descriptor != new BeamModeDescriptor { BeamMode = BeamMode.Immersion, UserString = "Immersion" });
             Assert.False(descriptor.Equals(BeamMode.Immersion));
         }
-
     }
 }

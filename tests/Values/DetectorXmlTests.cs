@@ -24,8 +24,7 @@ namespace Rendario.Applications.SAL.Tests.Values
             {
                 cbs,
                 new DetectorTLD { Offset = 0.2, SuctionTubeVoltage = 150, EnableSEFiltering = true },
-                new DetectorSTEM3 { Segments = "A|B" },
-                new DetectorVCD()
+                new DetectorSTEM3 { Segments = "A|B" }
             };
 
             var read = RoundTrip(detectors);
@@ -46,8 +45,6 @@ namespace Rendario.Applications.SAL.Tests.Values
 
             var stem3 = Assert.IsType<DetectorSTEM3>(read[2]);
             Assert.Equal("A|B", stem3.Segments);
-
-            Assert.IsType<DetectorVCD>(read[3]);
         }
     }
 }

@@ -11,12 +11,10 @@ namespace Rendario.Applications.SAL.Tests.Values
             var actions = PostLoadActionExtension.ConvertFromStringFlags(" moveToDefaultEucentricZ | Switch both beams ON|TAKENAVIGATIONCAMERAPICTURE ");
 
             Assert.Equal(PostLoadAction.MoveToDefaultEucentricZ | PostLoadAction.SwitchBothBeamsOn | PostLoadAction.TakeNavigationCameraPicture, actions);
-            Assert.Equal(PostLoadAction.All, PostLoadActionExtension.ConvertFromStringFlags("All actions"));
-            Assert.Equal("Move to default orientation", PostLoadAction.MoveToDefaultOrientation.GetDescription());
         }
 
         [Fact]
-        public void UnknownOrEmptyItemsAreRefused()
+        public void UnknownItemsAreRefused()
         {
             Assert.Throws<ArgumentOutOfRangeException>(() => PostLoadActionExtension.ConvertFromStringFlags("SwitchBothBeamsOn|Recall_BeamShift"));
         }

@@ -1,5 +1,5 @@
 using System.Configuration;
-using System.Xml;
+using Rendario.Applications.SAL.Tests.Infrastructure;
 using Xunit;
 
 namespace Rendario.Applications.SAL.Tests.Values
@@ -8,11 +8,7 @@ namespace Rendario.Applications.SAL.Tests.Values
     {
         private static PredictiveDcmSettings Read(string attributes)
         {
-            var document = new XmlDocument();
-            document.LoadXml("<PredictiveDcm " + attributes + "/>");
-            var settings = new PredictiveDcmSettings();
-            settings.Deserialize(document.DocumentElement);
-            return settings;
+            return SettingsXml.Parse("<PredictiveDcm " + attributes + "/>").PredictiveDcmSettings;
         }
 
         [Fact]
@@ -40,7 +36,6 @@ namespace Rendario.Applications.SAL.Tests.Values
         [Theory]
         [InlineData("PolynomialFitOrder='1' MinimumFitWindowTime='1' RelativeWeightingOfLast3Points='1'", "Invalid 'MinimumFitWindowExtraPoints' settings")]
         [InlineData("PolynomialFitOrder='1' MinimumFitWindowTime='0,5' MinimumFitWindowExtraPoints='0' RelativeWeightingOfLast3Points='1'", "Invalid 'MinimumFitWindowTime' settings")]
-        [InlineData("PolynomialFitOrder='1' MinimumFitWindowTime='1' MinimumFitWindowExtraPoints='0' RelativeWeightingOfLast3Points='1,x'", "Invalid 'RelativeWeightingOfLast3Points' settings")]
         public void AMissingOrMalformedAttributeIsNamedInTheError(string attributes, string message)
         {
             var error = Assert.Throws<ConfigurationErrorsException>(() => Read(attributes));

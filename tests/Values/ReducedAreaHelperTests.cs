@@ -9,22 +9,12 @@ using SimulatedInstrumentInfo = MicroscopeImpl::Rendario.Applications.SAL.Micros
 namespace Rendario.Applications.SAL.Tests.Values
 {
     [Collection(MicroscopeCollection.Name)]
-    public class ReducedAreaHelperTests : IDisposable
+    public class ReducedAreaHelperTests : FreshMicroscope
     {
         private static readonly ScanResolution Resolution = new ScanResolution(1000, 1000);
         private static readonly Rect Area = new Rect(0.1006, 0.2004, 0.5, 0.3);
         private static readonly Rectangle Rounded = new Rectangle(101, 200, 500, 300);
         private static readonly Rectangle Truncated = new Rectangle(100, 200, 500, 300);
-
-        public ReducedAreaHelperTests()
-        {
-            MicroscopeState.Reset();
-        }
-
-        public void Dispose()
-        {
-            MicroscopeState.Reset();
-        }
 
         [Fact]
         public void TheConnectedServerRoundsTheAreaToWholePixels()

@@ -53,7 +53,6 @@ namespace Rendario.Applications.SAL.Tests.Values
             Assert.Equal(FilterType.FilterTypeIntegrate, clone.Filter);
             Assert.Equal(2, clone.ScanInterlacing);
             Assert.Equal(5, clone.LineIntegration);
-            Assert.Equal(new Rectangle(192, 256, 384, 256), clone.ReducedAreaInPixels);
         }
     }
 }

@@ -16,11 +16,10 @@ namespace Rendario.Applications.SAL.Tests.Values
             Assert.Equal(metres, StageTypeLengthProvider.GetStageWidthFromStageType(stageType).Value, 12);
         }
 
-        [Theory]
-        [InlineData("6Inch")]
-        public void OtherSpellingsGiveNoWidth(string stageType)
+        [Fact]
+        public void OtherSpellingsGiveNoWidth()
         {
-            Assert.Null(StageTypeLengthProvider.GetStageWidthFromStageType(stageType));
+            Assert.Null(StageTypeLengthProvider.GetStageWidthFromStageType("6Inch"));
         }
     }
 }
