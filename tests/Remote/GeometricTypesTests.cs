@@ -20,11 +20,11 @@ namespace Rendario.Applications.SAL.Tests.Remote
         /// </summary>
         public static IEnumerable<object[]> PeerGeometry()
         {
-            yield return new object[] { new PointDouble(1.5, 2), new System.Windows.Point(1.5, 2) };
-            yield return new object[] { new SizeDouble(3, 4), new Size(3, 4) };
-            yield return new object[] { new SizeDouble(-1, -1), Size.Empty };
-            yield return new object[] { new RectDouble(0.1, 0.2, 0.5, 0.25), new Rect(0.1, 0.2, 0.5, 0.25) };
-            yield return new object[] { new RectDouble(0, 0, -1, -1), Rect.Empty };
+            yield return new object[] { new PointDouble { X = 1.5, Y = 2 }, new System.Windows.Point(1.5, 2) };
+            yield return new object[] { new SizeDouble { Width = 3, Height = 4 }, new Size(3, 4) };
+            yield return new object[] { new SizeDouble { Width = -1, Height = -1 }, Size.Empty };
+            yield return new object[] { new RectDouble { X = 0.1, Y = 0.2, Width = 0.5, Height = 0.25 }, new Rect(0.1, 0.2, 0.5, 0.25) };
+            yield return new object[] { new RectDouble { Width = -1, Height = -1 }, Rect.Empty };
         }
 
         [Theory]
@@ -58,8 +58,8 @@ namespace Rendario.Applications.SAL.Tests.Remote
         /// </summary>
         public static IEnumerable<object[]> PeerRectangles()
         {
-            yield return new object[] { new RectDouble(1, 2, 3, 4), "{\"NewValue\":\"1,2,3,4\"}" };
-            yield return new object[] { new RectDouble(0, 0, -1, -1), "{\"NewValue\":\"Empty\"}" };
+            yield return new object[] { new RectDouble { X = 1, Y = 2, Width = 3, Height = 4 }, "{\"NewValue\":\"1,2,3,4\"}" };
+            yield return new object[] { new RectDouble { Width = -1, Height = -1 }, "{\"NewValue\":\"Empty\"}" };
         }
 
         [Theory]

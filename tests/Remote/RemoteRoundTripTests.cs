@@ -162,6 +162,7 @@ namespace Rendario.Applications.SAL.Tests.Remote
             yield return new object[] { "text" };
             yield return new object[] { BeamType.Ion };
             yield return new object[] { new Point<Length>(new Length(1, SIPrefix.Micro), new Length(-2.5)) };
+            yield return new object[] { new List<Point<Length>> { new Point<Length>(new Length(1, SIPrefix.Micro), new Length(-2.5)) } };
             yield return new object[] { new Percent(7.5) };
             yield return new object[] { new Version(9, 6, 0, 1) };
         }
@@ -170,9 +171,10 @@ namespace Rendario.Applications.SAL.Tests.Remote
         [MemberData(nameof(CrossingValues))]
         public void ReturnedValueCrossesBackToTheClient(object value)
         {
-            MethodResponse response = OverTheWire(ResponseCreator.CreateResponse(value.GetType(), value));
+            object returned = OverTheWire(ResponseCreator.CreateResponse(value.GetType(), value)).GetMethodReturnFromResponse();
 
-            Assert.Equal(value, response.GetMethodReturnFromResponse());
+            Assert.IsType(value.GetType(), returned);
+            Assert.Equal(JsonConvert.SerializeObject(value), JsonConvert.SerializeObject(returned));
         }
     }
 }

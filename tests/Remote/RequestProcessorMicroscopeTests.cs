@@ -49,7 +49,7 @@ namespace Rendario.Applications.SAL.Tests.Remote
 
             Assert.False(response.ExceptionOccurred, response.ExceptionMessage);
             var expected = Microscope.GetMicroscopeInterface().Beams.ElectronBeam.GetBeamCurrents(new Voltage(15000));
-            Assert.Equal(expected, (IEnumerable<Current>)response.GetMethodReturnFromResponse());
+            Assert.Equal(expected.Select(current => current.Value), ((IEnumerable<Current>)response.GetMethodReturnFromResponse()).Select(current => current.Value));
         }
 
         [Fact]

@@ -7,15 +7,6 @@ namespace Rendario.Common.Quantities
     public struct PointDouble
     {
         /// <summary>
-        /// Constructor.
-        /// </summary>
-        public PointDouble(double x, double y)
-        {
-            X = x;
-            Y = y;
-        }
-
-        /// <summary>
         /// Gets or sets the x coordinate.
         /// </summary>
         public double X { get; set; }

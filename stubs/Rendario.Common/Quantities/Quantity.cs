@@ -11,7 +11,7 @@ namespace Rendario.Common.Quantities
     /// in the invariant culture, which <see cref="QuantityTextConverter"/> reads back.
     /// </summary>
     [TypeConverter(typeof(QuantityTextConverter))]
-    public abstract class Quantity : IEquatable<Quantity>
+    public abstract class Quantity
     {
         /// <summary>
         /// Constructor.
@@ -79,37 +79,9 @@ namespace Rendario.Common.Quantities
         }
 
         /// <inheritdoc/>
-        public bool Equals(Quantity other)
-        {
-            return other is object && other.GetType() == GetType() && other.Value.Equals(Value);
-        }
-
-        /// <inheritdoc/>
-        public override bool Equals(object obj)
-        {
-            return Equals(obj as Quantity);
-        }
-
-        /// <inheritdoc/>
         public override int GetHashCode()
         {
             return Value.GetHashCode();
-        }
-
-        /// <summary>
-        /// Value equality of two quantities of the same kind.
-        /// </summary>
-        public static bool operator ==(Quantity first, Quantity second)
-        {
-            return first is null ? second is null : first.Equals(second);
-        }
-
-        /// <summary>
-        /// Value inequality of two quantities.
-        /// </summary>
-        public static bool operator !=(Quantity first, Quantity second)
-        {
-            return !(first == second);
         }
 
         /// <summary>

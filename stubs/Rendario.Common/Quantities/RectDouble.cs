@@ -7,17 +7,6 @@ namespace Rendario.Common.Quantities
     public struct RectDouble
     {
         /// <summary>
-        /// Constructor.
-        /// </summary>
-        public RectDouble(double x, double y, double width, double height)
-        {
-            X = x;
-            Y = y;
-            Width = width;
-            Height = height;
-        }
-
-        /// <summary>
         /// Gets or sets the x coordinate of the origin.
         /// </summary>
         public double X { get; set; }

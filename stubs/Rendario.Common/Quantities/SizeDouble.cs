@@ -7,15 +7,6 @@ namespace Rendario.Common.Quantities
     public struct SizeDouble
     {
         /// <summary>
-        /// Constructor.
-        /// </summary>
-        public SizeDouble(double width, double height)
-        {
-            Width = width;
-            Height = height;
-        }
-
-        /// <summary>
         /// Gets or sets the width.
         /// </summary>
         public double Width { get; set; }
