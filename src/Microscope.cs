@@ -204,8 +204,8 @@ namespace Rendario.Applications.SAL
         static IsRunningWatcher IsRunningWatcher;
 
         /// <summary>
-        /// Creation happens inside the lock, but the field is read after the lock is released, so a
-        /// concurrent GetIsRunning can reset it and this can return null.
+        /// Creation and the read of the field both happen inside the lock, so a concurrent
+        /// GetIsRunning cannot reset it in between.
         /// </summary>
         private static object GetMicroscopeInstance()
         {
@@ -215,8 +215,8 @@ namespace Rendario.Applications.SAL
                 {
                     CreateMicroscopeImpl();
                 }
+                return microscopeImplInstance;
             }
-            return microscopeImplInstance;
         }
 
         private static void CreateMicroscopeImpl()
@@ -303,6 +303,11 @@ namespace Rendario.Applications.SAL
         /// Raised when <see cref="Microscope.IsRunning"/> property changed. 
         /// </summary>              
         private static EventHandler isRunningChanged;
+
+        /// <summary>
+        /// Serialises subscribing and unsubscribing to <see cref="IsRunningChanged"/>.
+        /// </summary>
+        private static readonly object isRunningChangedLock = new object();
                 
         /// <summary>
         /// Raised when <see cref="Microscope.IsRunning"/> property changed. 
@@ -312,25 +317,31 @@ namespace Rendario.Applications.SAL
             add
             {
                 // The first subscriber starts the shared watcher. Subscribing and unsubscribing
-                // are not locked, so concurrent add and remove can race.
-                if (isRunningChanged == null)
+                // are locked, so concurrent add and remove cannot race.
+                lock (isRunningChangedLock)
                 {
-                    IsRunningWatcher = new IsRunningWatcher();
-                    IsRunningWatcher.IsUpdatingIsRunning = true;
-                    IsRunningWatcher.IsRunningChanged += IsRunningWatcher_IsRunningChanged;
+                    if (isRunningChanged == null)
+                    {
+                        IsRunningWatcher = new IsRunningWatcher();
+                        IsRunningWatcher.IsUpdatingIsRunning = true;
+                        IsRunningWatcher.IsRunningChanged += IsRunningWatcher_IsRunningChanged;
+                    }
+                    isRunningChanged += value;
                 }
-                isRunningChanged += value;
             }
             remove
             {
-                isRunningChanged -= value;
-                // When the last subscriber leaves, the watcher is disposed. A later subscriber
-                // creates a new watcher.
-                if (isRunningChanged == null)
+                lock (isRunningChangedLock)
                 {
-                    IsRunningWatcher.IsUpdatingIsRunning = false;
-                    IsRunningWatcher.IsRunningChanged -= IsRunningWatcher_IsRunningChanged;
-                    IsRunningWatcher.Dispose();
+                    isRunningChanged -= value;
+                    // When the last subscriber leaves, the watcher is disposed. A later subscriber
+                    // creates a new watcher.
+                    if (isRunningChanged == null && IsRunningWatcher != null)
+                    {
+                        IsRunningWatcher.IsUpdatingIsRunning = false;
+                        IsRunningWatcher.IsRunningChanged -= IsRunningWatcher_IsRunningChanged;
+                        IsRunningWatcher.Dispose();
+                    }
                 }
             }
         }        

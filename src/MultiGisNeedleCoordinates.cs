@@ -137,18 +137,9 @@ namespace Rendario.Applications.SAL
         /// <inheritdoc />
         public override int GetHashCode()
         {
-            // The hash is the sum of the coordinate hashes when X and Y (and Z, if present) are
-            // all valid, and 0 otherwise. Note that Z takes part only when X and Y are also
-            // present.
-            if (this.HasX && this.HasY && this.HasZ)
-            {
-                return this.x.GetHashCode() + this.y.GetHashCode() + this.z.GetHashCode();
-            }
-            if (this.HasX && this.HasY)
-            {
-                return this.x.GetHashCode() + this.y.GetHashCode();
-            }
-            else return 0;
+            // Equality skips an axis that either side lacks and compares within RangeComparer's
+            // tolerance, so no coordinate value can take part: every instance hashes to 0.
+            return 0;
         }
 
         /// <inheritdoc />

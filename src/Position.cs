@@ -349,20 +349,9 @@ namespace Rendario.Applications.SAL
         /// <returns>The hash code for this object.</returns>
         public override int GetHashCode()
         {
-            // Only X, Y and R feed the hash. Equal positions under the tolerant comparer can still
-            // hash differently if their raw values differ slightly, and positions without X and Y
-            // all hash to 0.
-            if (this.HasX && this.HasY && this.HasR)
-            {
-                return this.x.GetHashCode() + this.y.GetHashCode() + this.r.GetHashCode();
-            }
-
-            if (this.HasX && this.HasY)
-            {
-                return this.x.GetHashCode() + this.y.GetHashCode();
-            }
-
-            return 0;
+            // Equal positions have the same defined axes, but their values only agree within the
+            // range comparer's tolerance, so only the axes feed the hash.
+            return (int)this.AvailableAxes;
         }
 
         /// <summary>

@@ -132,13 +132,13 @@ namespace Rendario.Applications.SAL
                     return Rectangle.Empty;
                 }
 
-                // Edges are rounded inward, start by ceiling and size by floor, so the pixel
+                // Edges are rounded inward, start by ceiling and end by floor, so the pixel
                 // rectangle fits within the fractional area. For example, width 1024 with left 0.1
-                // and width 0.5 gives left 103 and width 512.
+                // and width 0.5 gives left 103 and width 511 (right edge 614.4 becomes 614).
                 int left = (int)Math.Ceiling(scanResolution.Width * reducedArea.Left);
                 int top = (int)Math.Ceiling(scanResolution.Height * reducedArea.Top);
-                int width = (int)Math.Floor(scanResolution.Width * reducedArea.Width);
-                int height = (int)Math.Floor(scanResolution.Height * reducedArea.Height);
+                int width = (int)Math.Floor(scanResolution.Width * reducedArea.Right) - left;
+                int height = (int)Math.Floor(scanResolution.Height * reducedArea.Bottom) - top;
                 return new Rectangle(left, top, width, height);
             }
         }
@@ -161,10 +161,9 @@ namespace Rendario.Applications.SAL
         /// <returns>The copy.</returns>
         public object Clone()
         {
-            // ExternalScanSyncEnabled is not copied and Depth is dropped from the resolution, so
-            // the clone has sync off and depth 0.
-            return new ScanSettings(ScanResolution.Width, ScanResolution.Height, ColorDepth, DwellTime)
+            return new ScanSettings(ScanResolution, ColorDepth, DwellTime)
             {
+                ExternalScanSyncEnabled = ExternalScanSyncEnabled,
                 NumberOfFrames = NumberOfFrames,
                 ReducedArea = ReducedArea,
                 ScanMode = ScanMode,

@@ -56,8 +56,7 @@ namespace Rendario.Applications.SAL
         /// </summary>
         public static bool operator ==(SlicerPosition first, SlicerPosition second)
         {
-            // Uses RangeComparer for the comparison. GetHashCode below hashes the raw values, so
-            // positions that count as equal here may still hash differently.
+            // Uses RangeComparer for the comparison, so GetHashCode below hashes no value.
             return RangeComparer.Compare(first.Feed, second.Feed) == 0 &&
                    RangeComparer.Compare(first.Knife, second.Knife) == 0;
         }
@@ -86,9 +85,9 @@ namespace Rendario.Applications.SAL
         /// </summary>
         public override int GetHashCode()
         {
-            // Hash is the sum of the two field hashes, so swapping feed and knife gives the same
-            // hash.
-            return feed.GetHashCode() + knife.GetHashCode();
+            // Positions within RangeComparer's tolerance are equal, so the raw values cannot take
+            // part: every position hashes to 0.
+            return 0;
         }
 
         /// <summary>

@@ -220,14 +220,18 @@ namespace Rendario.Applications.SAL.Imaging
     /// <returns></returns>
     public object Clone()
     {
-      // The base copy constructor brings the basic fields. IncludeMetadata,
-      // CompensatePixelSizeForBeamAngle, SaveDCFIFrameImages, TimeOutForSavedDCFIFrameImages,
-      // TempAcquiredImagesFolder, DciStrategy and RasterDefinitionSettings are not listed and take
-      // defaults. DciStrategy falls to its default enum value, not DCFA.
+      // The base copy constructor brings the basic fields; every field declared here is listed.
       return new ImageGrabSettings(this)
       {
         reducedAreaRegion = reducedAreaRegion,
         driftCorrectionSettings = (DriftCorrectionSettings)driftCorrectionSettings.Clone(),
+        rasterDefinitionSettings = (RasterDefinitionSettings)rasterDefinitionSettings.Clone(),
+        dciStrategy = dciStrategy,
+        includeMetadata = includeMetadata,
+        compensatePixelSizeForBeamAngle = compensatePixelSizeForBeamAngle,
+        saveDCFIFrameImages = saveDCFIFrameImages,
+        timeOutForSavedDCFIFrameImages = timeOutForSavedDCFIFrameImages,
+        tempAcquiredImagesFolder = tempAcquiredImagesFolder,
         stretchHistogram = stretchHistogram,
         setActiveBeamInQuad = setActiveBeamInQuad,
         lockSessionWhenAcquiringBigSnapshot = lockSessionWhenAcquiringBigSnapshot,

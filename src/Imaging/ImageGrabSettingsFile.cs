@@ -5,7 +5,7 @@ using Rendario.Common.Quantities;
 namespace Rendario.Applications.SAL.Imaging
 {
   [Serializable]
-  public class ImageGrabSettingsFile : ImageGrabSettings
+  public class ImageGrabSettingsFile : ImageGrabSettings, ICloneable
   {
     public ImageGrabSettingsFile(ScanResolution scanResolution, Time dwellTime, int numberOfFrames, DciStrategy dciStrategy,
       Rect reducedAreaRegion, Rect regionOfInterestDriftCorrection, bool stretchHistogram, string fileName)
@@ -53,9 +53,13 @@ namespace Rendario.Applications.SAL.Imaging
     /// <returns></returns>
     public new object Clone()
     {
-      // Goes through the settings overload, so only resolution, dwell, frames and the file name
-      // survive. 'new' means a call through a base reference runs the base Clone.
-      return new ImageGrabSettingsFile(this, FileName);
+      // A member-wise copy keeps every grab option and the file name; the drift correction and
+      // raster definition get their own copies, as in the base Clone. 'new' means a call through
+      // an ImageGrabSettings reference runs the base Clone; ICloneable maps here.
+      var clone = (ImageGrabSettingsFile)MemberwiseClone();
+      clone.DriftCorrectionSettings = (DriftCorrectionSettings)DriftCorrectionSettings.Clone();
+      clone.RasterDefinitionSettings = (RasterDefinitionSettings)RasterDefinitionSettings.Clone();
+      return clone;
     }
     #endregion
   }

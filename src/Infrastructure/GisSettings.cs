@@ -76,9 +76,10 @@ namespace Rendario.Applications.SAL.Infrastructure
 
         public object Clone()
         {
-            // A shallow copy still shares the GisOffsets dictionary between the original and the
-            // copy.
-            return (GisSettings)this.MemberwiseClone();
+            // The copy gets its own GisOffsets dictionary, so offsets changed on it stay there.
+            var clone = (GisSettings)this.MemberwiseClone();
+            clone.GisOffsets = new Dictionary<string, Point>(GisOffsets);
+            return clone;
         }
 
         #endregion
@@ -117,7 +118,7 @@ namespace Rendario.Applications.SAL.Infrastructure
 
         #region Public Property
         [XmlIgnore]
-        public Dictionary<string, Point> GisOffsets { get; } = new Dictionary<string, Point>();
+        public Dictionary<string, Point> GisOffsets { get; private set; } = new Dictionary<string, Point>();
         #endregion
     }
 }

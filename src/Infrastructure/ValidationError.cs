@@ -75,6 +75,10 @@ namespace Rendario.Applications.SAL.Infrastructure
       // Aggregate without a seed throws InvalidOperationException on an empty list, so check Count
       // first. A single message comes back without a separator, and a null message joins as an
       // empty string.
+      if (errorList.Count == 0)
+      {
+        return string.Empty;
+      }
       return errorList.Messages().Aggregate((m1, m2) => m1 + separator + m2);
     }
   }

@@ -73,10 +73,10 @@ namespace Rendario.Applications.SAL.Infrastructure
         if (relativeFromValueTolerance > 0.0 )
         {
           // relative tolerance support
-          matchingFromValueLowerBoundary = (1 - relativeFromValueTolerance) * timeRange.FirstValue; //e.g. (1 - 0.03) * 300e-9 = 291e-9
+          matchingFromValueLowerBoundary = Math.Min((1 - relativeFromValueTolerance) * timeRange.FirstValue, (1 + relativeFromValueTolerance) * timeRange.FirstValue); //e.g. (1 - 0.03) * 300e-9 = 291e-9
           // For example, a 0.03 tolerance around 300e-9 accepts from values in [291e-9, 309e-9].
-          // With a negative configured value these bounds swap, so nothing can match.
-          matchingFromValueUpperBoundary = (1 + relativeFromValueTolerance) * timeRange.FirstValue;
+          // Min and max keep the bounds in order for a negative configured value.
+          matchingFromValueUpperBoundary = Math.Max((1 - relativeFromValueTolerance) * timeRange.FirstValue, (1 + relativeFromValueTolerance) * timeRange.FirstValue);
         }
         else
         {
@@ -90,8 +90,8 @@ namespace Rendario.Applications.SAL.Infrastructure
         if (relativeToValueTolerance > 0.0)
         {
           // relative tolerance support
-          matchingToValueLowerBoundary = (1 - relativeToValueTolerance) * timeRange.SecondValue;  //e.g. (1 - 0.03) * 300e-9 = 291e-9
-          matchingToValueUpperBoundary = (1 + relativeToValueTolerance) * timeRange.SecondValue;
+          matchingToValueLowerBoundary = Math.Min((1 - relativeToValueTolerance) * timeRange.SecondValue, (1 + relativeToValueTolerance) * timeRange.SecondValue);  //e.g. (1 - 0.03) * 300e-9 = 291e-9
+          matchingToValueUpperBoundary = Math.Max((1 - relativeToValueTolerance) * timeRange.SecondValue, (1 + relativeToValueTolerance) * timeRange.SecondValue);
         }
         else
         {

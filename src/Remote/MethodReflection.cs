@@ -208,7 +208,7 @@ namespace Rendario.Applications.SAL.Remote
             }
             catch (Exception ex)
             {
-                StringBuilder sb = new StringBuilder("[Invoking " + method.Name + " on " + targetType.Name + "] : ");
+                StringBuilder sb = new StringBuilder("[Invoking " + method.Name + " on " + (targetType ?? instanceOfTargetClass.GetType()).Name + "] : ");
 
                 if (!string.IsNullOrEmpty(salVersion))
                 {

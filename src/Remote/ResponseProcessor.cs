@@ -59,7 +59,7 @@ namespace Rendario.Applications.SAL.Remote
                             }
                             catch (Exception ex)
                             {
-                                new Exception("Exception when getting ref parameter response: " + ex.Message);
+                                throw new Exception("Exception when getting return response: " + ex.Message, ex);
                             }
                         }
                     }
@@ -105,8 +105,7 @@ namespace Rendario.Applications.SAL.Remote
                                 }
                                 catch (Exception ex)
                                 {
-                                    new Exception("Exception when getting ref parameter response: " + ex.Message);
-                                    break;
+                                    throw new Exception("Exception when getting ref parameter response: " + ex.Message, ex);
                                 }
                             }
                             else

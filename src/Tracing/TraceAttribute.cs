@@ -51,9 +51,9 @@ public class TraceAttribute : OnMethodBoundaryAspect
         // the method returns. A faulted task marks the activity as an error.
         if (arg.ReturnValue is Task returnTask)
         {
-            // The method's return value is replaced by a continuation that returns the original
-            // task, so callers receive a Task<Task>-shaped value.
-            arg.ReturnValue = returnTask.ContinueWith(t =>
+            // The method's return value stays the original task; the continuation only ends the
+            // activity.
+            returnTask.ContinueWith(t =>
             {
                 if (t.IsFaulted)
                 {
@@ -64,8 +64,6 @@ public class TraceAttribute : OnMethodBoundaryAspect
                 {
                     OnExitHandler();
                 }
-
-                return t;
             });
 
             return;

@@ -1,7 +1,7 @@
 namespace Rendario.Applications.SAL.Vacuum
 {
     /// <summary>
-    /// Internal valve control with one action per command. The service-view IVacuumValve builds on
+    /// Valve control with one action per command. The service-view IVacuumValve builds on
     /// it and adds a state.
     /// </summary>
     public interface IValve

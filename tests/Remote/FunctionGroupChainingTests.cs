@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Rendario.Applications.SAL.RemoteMicroscopeRequest.Schema;
 using Xunit;
 
@@ -54,6 +55,7 @@ namespace Rendario.Applications.SAL.Tests.Remote
                 "Patterning->+GetApplicablePatterningApplications+Electron",
                 FunctionGroupChaining.MakeGetXYZInterfaceTargetKey("Patterning", true, "GetApplicablePatterningApplications", Common.Metadata.BeamType.Electron));
             Assert.Equal("Holders+GetGridHolder+2+4", FunctionGroupChaining.MakeGetXYZInterfaceTargetKey("Holders", false, "GetGridHolder", 2, 4));
+            Assert.Equal("Gis->+GetPorts+[a, bc]", FunctionGroupChaining.MakeGetXYZInterfaceTargetKey("Gis", true, "GetPorts", new List<string> { "a", "bc" }));
             Assert.Equal("Gis->+Ports+INDEX3", FunctionGroupChaining.GetKeyForIndexedTargetInList("Gis->+Ports", 3));
             Assert.Equal("Holders->+Holders+ID5", FunctionGroupChaining.GetIDKeyForTargetInList("Holders->+Holders", 5));
             Assert.Equal("GetSystemInfo<Double,Int32>", FunctionGroupChaining.MakeGenericMethodNameKey("GetSystemInfo", new[] { typeof(double), typeof(int) }));

@@ -55,6 +55,17 @@ namespace Rendario.Applications.SAL.Tests.Remote
         }
 
         [Fact]
+        public void AReturnOrRefValueThatCannotBeReadThrowsInsteadOfComingBackNull()
+        {
+            MethodResponse response = Send(GetServerLocationRequest("http://microscope-pc", true), ParserClass);
+            response.Return.InstanceValue = "\"NO_SUCH_VALUE\"";
+            response.RefParameters.Single(parameter => parameter.RefOutParameterName == "port").InstanceValue = "\"eighty\"";
+
+            Assert.Throws<Exception>(() => response.GetMethodReturnFromResponse());
+            Assert.Throws<Exception>(() => response.GetRefParameterFromResponse("port"));
+        }
+
+        [Fact]
         public void ProcessorCallsAMethodOnAPositionTheClientSends()
         {
             var target = new Position { X = new Length(1.2345, SIPrefix.Milli), Y = new Length(-2, SIPrefix.Milli) };
@@ -87,7 +98,7 @@ namespace Rendario.Applications.SAL.Tests.Remote
             MethodRequest resolution = RequestCreator.CreateMethodRequest(nameof(ScanSettings.ScanResolution), MethodTypeEnum.PROPERTY_GET);
             resolution.ToStringMethodName = nameof(ToString);
 
-            Assert.Equal(new System.Drawing.Rectangle(103, 177, 512, 221), Send(pixels, target).GetMethodReturnFromResponse());
+            Assert.Equal(new System.Drawing.Rectangle(103, 177, 511, 220), Send(pixels, target).GetMethodReturnFromResponse());
             Assert.Equal("1024 x 884", Send(resolution, target).GetMethodReturnFromResponse());
         }
 

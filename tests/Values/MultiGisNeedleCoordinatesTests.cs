@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Rendario.Common.Quantities;
 using Xunit;
 
@@ -11,6 +12,7 @@ namespace Rendario.Applications.SAL.Tests.Values
             var needle = new MultiGisNeedleCoordinates(new Length(1e-3), null, new Length(3e-3));
 
             Assert.True(needle == new MultiGisNeedleCoordinates(new Length(1e-3), new Length(5), new Length(3e-3 + 1e-13)));
+            Assert.Contains(new MultiGisNeedleCoordinates(new Length(1e-3), new Length(5), new Length(3e-3 + 1e-13)), new HashSet<MultiGisNeedleCoordinates> { needle });
             Assert.True(needle == new MultiGisNeedleCoordinates(new Length(double.NaN), new Length(5), new Length(3e-3)));
             Assert.True(needle != new MultiGisNeedleCoordinates(new Length(1e-3), null, new Length(4e-3)));
             Assert.False(needle.HasY);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Rendario.Common.Quantities;
 using Rendario.Common.StageLocationBundle;
 using Xunit;
@@ -50,6 +51,7 @@ namespace Rendario.Applications.SAL.Tests.Values
             var first = Full(1e-3, 0.2);
 
             Assert.True(first == Full(1e-3 + 1e-13, 0.2));
+            Assert.Contains(Full(1e-3 + 1e-13, 0.2), new HashSet<Position> { first });
             Assert.False(first == Full(1.001e-3, 0.2));
             Assert.False(first == Full(1e-3, 0.3));
             Assert.True(first.Equals((object)Full(1e-3, 0.2)));

@@ -15,7 +15,7 @@ namespace Rendario.Applications.SAL.Tests.Values
             var settings = new ReducedAreaScanSettings(1024, 884, 8, new Time(1e-6), new Rect(0.1, 0.2, 0.5, 0.25));
 
             Assert.Equal(ScanMode.ReducedArea, settings.ScanMode);
-            Assert.Equal(new Rectangle(103, 177, 512, 221), settings.ReducedAreaInPixels);
+            Assert.Equal(new Rectangle(103, 177, 511, 220), settings.ReducedAreaInPixels);
             Assert.Equal(Rectangle.Empty, new ScanSettings(1024, 884, 8, new Time(1e-6)).ReducedAreaInPixels);
         }
 
@@ -31,8 +31,9 @@ namespace Rendario.Applications.SAL.Tests.Values
         [Fact]
         public void CloneCopiesTheScanIntoANewObject()
         {
-            var settings = new ScanSettings(768, 512, 16, new Time(2e-7))
+            var settings = new ScanSettings(new ScanResolution(768, 512, 16), 16, new Time(2e-7))
             {
+                ExternalScanSyncEnabled = true,
                 NumberOfFrames = 3,
                 ReducedArea = new Rect(0.25, 0.5, 0.5, 0.5),
                 ScanMode = ScanMode.ReducedArea,
@@ -45,7 +46,8 @@ namespace Rendario.Applications.SAL.Tests.Values
             clone.NumberOfFrames = 1;
 
             Assert.Equal(3, settings.NumberOfFrames);
-            Assert.Equal(new ScanResolution(768, 512), clone.ScanResolution);
+            Assert.Equal(new ScanResolution(768, 512, 16), clone.ScanResolution);
+            Assert.True(clone.ExternalScanSyncEnabled);
             Assert.Equal(16, clone.ColorDepth);
             Assert.Equal(2e-7, clone.DwellTime.Value);
             Assert.Equal(settings.ReducedArea, clone.ReducedArea);

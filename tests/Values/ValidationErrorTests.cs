@@ -20,7 +20,7 @@ namespace Rendario.Applications.SAL.Tests.Values
             Assert.Equal("Dwell time too short; Frames must be >= 1; ", Errors.ConcatErrorMessages("; "));
             Assert.Equal("Dwell time too short" + Environment.NewLine + "Frames must be >= 1" + Environment.NewLine, Errors.ConcatErrorMessages());
             Assert.Equal("only", new List<IValidationError> { new ValidationError("A", "only") }.ConcatErrorMessages("|"));
-            Assert.Throws<InvalidOperationException>(() => new List<IValidationError>().ConcatErrorMessages());
+            Assert.Equal(string.Empty, new List<IValidationError>().ConcatErrorMessages());
         }
     }
 }

@@ -138,8 +138,11 @@ namespace Rendario.Applications.SAL.RemoteMicroscopeRequest.Schema
             if (parameterObject is IEnumerable)
             {
                 xyzTargetKey.Append("[");
+                string elementSeparator = string.Empty;
                 foreach (var value in (IEnumerable)parameterObject)
                 {
+                    xyzTargetKey.Append(elementSeparator);
+                    elementSeparator = ", ";
                     if (value == null)
                     {
                         xyzTargetKey.Append("null");
