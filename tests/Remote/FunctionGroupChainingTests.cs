@@ -55,6 +55,7 @@ namespace Rendario.Applications.SAL.Tests.Remote
                 "Patterning->+GetApplicablePatterningApplications+Electron",
                 FunctionGroupChaining.MakeGetXYZInterfaceTargetKey("Patterning", true, "GetApplicablePatterningApplications", Common.Metadata.BeamType.Electron));
             Assert.Equal("Holders+GetGridHolder+2+4", FunctionGroupChaining.MakeGetXYZInterfaceTargetKey("Holders", false, "GetGridHolder", 2, 4));
+            Assert.Equal("Gis->+GetPortByName+null", FunctionGroupChaining.MakeGetXYZInterfaceTargetKey("Gis", true, "GetPortByName", (object)null));
             Assert.Equal("Gis->+GetPorts+[a, bc]", FunctionGroupChaining.MakeGetXYZInterfaceTargetKey("Gis", true, "GetPorts", new List<string> { "a", "bc" }));
             Assert.Equal("Gis->+Ports+INDEX3", FunctionGroupChaining.GetKeyForIndexedTargetInList("Gis->+Ports", 3));
             Assert.Equal("Holders->+Holders+ID5", FunctionGroupChaining.GetIDKeyForTargetInList("Holders->+Holders", 5));

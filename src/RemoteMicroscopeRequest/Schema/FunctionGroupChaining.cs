@@ -70,8 +70,7 @@ namespace Rendario.Applications.SAL.RemoteMicroscopeRequest.Schema
             xyzTargetKey.Append(GetXYZTargetParameterSeparator);
             xyzTargetKey.Append(getXYZTargetMethodName);
 
-            // A null args array throws here. A single null argument becomes "null" with no leading
-            // "+".
+            // A null args array throws here. A single null argument becomes "+null".
             foreach (var parameterObject in args)
             {
                 xyzTargetKey.Append(ComposePossibleEnumerableParameterString(parameterObject));
@@ -130,7 +129,7 @@ namespace Rendario.Applications.SAL.RemoteMicroscopeRequest.Schema
         {
             if (parameterObject == null)
             {
-                return "null";
+                return GetXYZTargetParameterSeparator + "null";
             }
 
             StringBuilder xyzTargetKey = new StringBuilder(GetXYZTargetParameterSeparator);
