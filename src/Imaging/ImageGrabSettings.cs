@@ -146,7 +146,7 @@ namespace Rendario.Applications.SAL.Imaging
     private bool saveDCFIFrameImages;
     private int timeOutForSavedDCFIFrameImages;
     private string tempAcquiredImagesFolder;
-    private bool lockSessionWhenAcquiringBigSnapshot = true;
+    private bool lockSessionWhenAcquiringBigSnapshot = LockSessionWhenAcquiringBigSnapshotDefault;
     /// <summary>
     /// Rect.Empty has infinite negative size, which is not the same as a zero rectangle. Check
     /// IsEmpty.
@@ -154,7 +154,7 @@ namespace Rendario.Applications.SAL.Imaging
     private Rect reducedAreaRegion = Rect.Empty;
 
     /// <summary>
-    /// Not referenced. The field initializer sets the default.
+    /// The default of LockSessionWhenAcquiringBigSnapshot.
     /// </summary>
     private const bool LockSessionWhenAcquiringBigSnapshotDefault = true;
 

@@ -23,14 +23,12 @@ namespace Rendario.Applications.SAL.Imaging
 
     public object Clone()
     {
-      MixDetectorSettings mixDetectorSettings = new MixDetectorSettings
+      return new MixDetectorSettings
       {
         Inversion = Inversion,
         Ratio = Ratio,
         Detector = Detector
       };
-
-      return mixDetectorSettings;
     }
 
     #endregion

@@ -23,19 +23,18 @@ namespace Rendario.Applications.SAL.Imaging
     /// </summary>
     public object Clone()
     {
-      List<MixDetectorSettings> newSaveDetectorSettings = new List<MixDetectorSettings>();
+      List<MixDetectorSettings> newDetectorSettings = new List<MixDetectorSettings>();
       foreach (MixDetectorSettings mixDetectorSetting in DetectorSettings)
       {
         // Each element is cloned, so changes to the copy do not reach the original list items.
-        newSaveDetectorSettings.Add((MixDetectorSettings)mixDetectorSetting.Clone());
+        newDetectorSettings.Add((MixDetectorSettings)mixDetectorSetting.Clone());
       }
    
-      MixSettings newQuadSettings = new MixSettings
+      return new MixSettings
       {
         QuadIndex = QuadIndex,
-        DetectorSettings = newSaveDetectorSettings
+        DetectorSettings = newDetectorSettings
       };
-      return newQuadSettings;
     }
     #endregion
 

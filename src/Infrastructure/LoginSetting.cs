@@ -49,7 +49,7 @@ namespace Rendario.Applications.SAL.Infrastructure
         public object Clone()
         {
             // A shallow copy is enough because both fields are immutable strings.
-            return (LoginSetting)this.MemberwiseClone();
+            return this.MemberwiseClone();
         }
 
         #endregion

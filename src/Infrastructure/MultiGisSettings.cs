@@ -71,7 +71,7 @@ namespace Rendario.Applications.SAL.Infrastructure
         public object Clone()
         {
             // A shallow copy is complete because every member is a value type.
-            return (MultiGisSettings)this.MemberwiseClone();
+            return this.MemberwiseClone();
         }
 
         #endregion

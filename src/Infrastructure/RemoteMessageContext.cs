@@ -47,10 +47,9 @@ namespace Rendario.Applications.SAL.Infrastructure
                         // other exception is swallowed, and the size keeps its previous value.
                         if ((e is FormatException) || (e is OverflowException))
                         {
-                            RemoteSalConfigurationErrorEnum errorEnum = RemoteSalConfigurationErrorEnum.INVALID_LARGE_IMAGE_SIZE;
                             // This is thrown as a FormatException because RemoteSalConfiguration
                             // catches that type for MessageContext.
-                            throw new FormatException(": " + RemoteSalConfigurationParser.RemoteSalConfigErrorMessages[errorEnum]);
+                            throw new FormatException(": " + RemoteSalConfigurationParser.RemoteSalConfigErrorMessages[RemoteSalConfigurationErrorEnum.INVALID_LARGE_IMAGE_SIZE]);
                         }
                     }
                 }

@@ -33,14 +33,14 @@ namespace Rendario.Applications.SAL.Infrastructure
         /// <returns>Value of the property via the XMLNode's name property, returns empty if property not found</returns>
         public static string CheckAttribute(XmlNode node, string nameOfProperty)
         {
-            var propertyType = node.Attributes[nameOfProperty];
-            if (propertyType == null)
+            var attribute = node.Attributes[nameOfProperty];
+            if (attribute == null)
             {
                 // A missing attribute and an empty attribute both give an empty string, so callers
                 // cannot tell them apart.
                 return "";
             }
-            return propertyType.InnerText;
+            return attribute.InnerText;
         }
 
         /// <summary>

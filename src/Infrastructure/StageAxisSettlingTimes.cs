@@ -79,7 +79,7 @@ namespace Rendario.Applications.SAL.Infrastructure
     public object Clone()
     {
       // MemberwiseClone would share the range list, so a fresh list of cloned pairs replaces it.
-      StageAxisSettlingTimes newLinearAxisSettlingTimes = (StageAxisSettlingTimes)MemberwiseClone();
+      StageAxisSettlingTimes newStageAxisSettlingTimes = (StageAxisSettlingTimes)MemberwiseClone();
 
       List<ValuePairResult> newSettlingTimeRanges = new List<ValuePairResult>();
       foreach (ValuePairResult settlingTimeRange in settlingTimeRanges)
@@ -88,9 +88,9 @@ namespace Rendario.Applications.SAL.Infrastructure
         newSettlingTimeRanges.Add(newValuePairResult);
       }
 
-      newLinearAxisSettlingTimes.settlingTimeRanges = newSettlingTimeRanges;
+      newStageAxisSettlingTimes.settlingTimeRanges = newSettlingTimeRanges;
 
-      return newLinearAxisSettlingTimes;
+      return newStageAxisSettlingTimes;
     }
 
     #endregion

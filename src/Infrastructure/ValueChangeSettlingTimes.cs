@@ -156,7 +156,7 @@ namespace Rendario.Applications.SAL.Infrastructure
     public object Clone()
     {
       // The clone copies the tolerances and the default, and gets its own list of cloned pairs.
-      ValueChangeSettlingTimes newLinearAxisSettlingTimes =(ValueChangeSettlingTimes) MemberwiseClone();
+      ValueChangeSettlingTimes newValueChangeSettlingTimes =(ValueChangeSettlingTimes) MemberwiseClone();
 
       List<ValuePairResult> newSettlingTimes = new List<ValuePairResult>(settlingTimes.Count);
       foreach (ValuePairResult settlingTime in settlingTimes)
@@ -164,9 +164,9 @@ namespace Rendario.Applications.SAL.Infrastructure
         newSettlingTimes.Add((ValuePairResult)settlingTime.Clone());
       }
 
-      newLinearAxisSettlingTimes.settlingTimes = newSettlingTimes;
+      newValueChangeSettlingTimes.settlingTimes = newSettlingTimes;
 
-      return newLinearAxisSettlingTimes;
+      return newValueChangeSettlingTimes;
     }
      private void PrepareForUse()
     {
