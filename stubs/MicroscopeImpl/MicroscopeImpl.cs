@@ -23,7 +23,7 @@ using Rendario.Applications.SAL.Vacuum;
 namespace Rendario.Applications.SAL.Microscope
 {
     /// <summary>
-    /// The simulated microscope: the function groups that the library's jobs reach, and a server that
+    /// The simulated microscope: the function groups it simulates, and a server that
     /// runs until this object is disposed. Other function groups are null.
     /// </summary>
     public class MicroscopeImpl : IMicroscope, IMicroscopeAlignments, IConnection, IDisposable
@@ -184,7 +184,7 @@ namespace Rendario.Applications.SAL.Microscope
             isConnected = false;
         }
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         IAutoFunctions IMicroscope.AutoFunctions { get => default; }
         IInstrument IMicroscope.Instrument { get => default; }
         IImagingDevices IMicroscope.ImagingDevices { get => default; }

@@ -38,7 +38,7 @@ namespace Rendario.Applications.SAL.Microscope
             return currentsAt30kV.Select(current => new Current(current * highVoltage.Value / 30000d)).ToList();
         }
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         IList<Current> IBeam.GetBeamCurrents() => default;
         IHighVoltage IBeam.HighVoltage { get => default; }
         IHorizontalFieldWidth IBeam.HorizontalFieldWidth { get => default; }

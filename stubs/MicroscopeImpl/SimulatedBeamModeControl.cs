@@ -16,7 +16,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public IList<BeamModeDescriptor> AvailableModes { get; } = new List<BeamModeDescriptor> { BeamModeDescriptor.FromBeamMode(BeamMode.Standard), BeamModeDescriptor.FromBeamMode(BeamMode.Analytical), BeamModeDescriptor.FromBeamMode(BeamMode.Immersion) };
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         string IBeamModeControl.DescriptionString { get => default; }
         IList<BeamModeDescriptor> IBeamModeControl.AllowedModes { get => default; }
         BeamModeDescriptor IBeamModeControl.CurrentMode { get => default; set { } }

@@ -14,7 +14,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public IList<ScanResolution> Resolutions { get; } = new List<ScanResolution> { ScanResolution.Preset_512x442, ScanResolution.Preset_1024x884, ScanResolution.Preset_2048x1768, ScanResolution.Preset_4096x3536 };
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         IBeamSpotModeSettings IBeamScanning.BeamSpotModeSettings { get => default; }
         IBeamLineModeSettings IBeamScanning.BeamLineModeSettings { get => default; }
         IScanMode IBeamScanning.ScanMode { get => default; }

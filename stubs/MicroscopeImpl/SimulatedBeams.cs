@@ -31,7 +31,7 @@ namespace Rendario.Applications.SAL.Microscope
 
         public IIonBeam IonBeam { get; } = new SimulatedIonBeam();
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         IInfraredBeam IBeams.InfraredBeam { get => default; }
         INavCamBeam IBeams.NavCamBeam { get => default; }
         IBeam IBeams.this[BeamType beamType] { get => default; }

@@ -18,7 +18,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public string Name => "Chamber";
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         IVacuumCompartmentState IVacuumCompartment.State { get => default; }
         IVacuumCompartmentPressure IVacuumCompartmentWithPressure.Pressure { get => default; }
         IPump IVacuumControllableCompartment.Pump { get => default; }

@@ -27,7 +27,7 @@ namespace Rendario.Applications.SAL.Microscope
             }
         }
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         void IDetectorManager.AttachDetector(BeamType beam, DetectorType detectorType) { }
         void IDetectorManager.AttachDetector(BeamType beam, DetectorType detectorType, int quadIndex) { }
         void IDetectorManager.SetDetector(BeamType beam, Detector detector) { }

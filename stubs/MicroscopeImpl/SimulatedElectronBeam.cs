@@ -21,7 +21,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public IBeamModeControl BeamModeControl { get; } = new SimulatedBeamModeControl();
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         ITiltCorrection IElectronBeam.TiltCorrection { get => default; }
         IElectronBeamLensModeControl IElectronBeam.LensModeControl { get => default; }
         IAutoScanRotation IElectronBeam.AutoScanRotation { get => default; }

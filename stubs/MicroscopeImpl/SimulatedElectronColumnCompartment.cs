@@ -18,7 +18,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public string Name => "Electron column";
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         IElectronColumnMiddleCompartement IElectronColumnCompartement.Middle { get => default; }
         IElectronColumnSourceCompartement IElectronColumnCompartement.Source { get => default; }
         IVacuumCompartmentState IVacuumCompartment.State { get => default; }

@@ -8,7 +8,7 @@ namespace Rendario.Applications.SAL.Microscope
     /// </summary>
     public class SimulatedExteriorExchangeLoader : IExternalExchangeHolderLoader
     {
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         bool IIsAvailable.IsAvailable { get => default; }
         IExternalExchangeState IExternalExchangeHolderLoader.ExternalExchangeState { get => default; }
         IHolderOnArm IExternalExchangeHolderLoader.HolderOnArm { get => default; }

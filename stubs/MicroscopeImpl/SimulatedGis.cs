@@ -50,7 +50,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public IGisPort GetPortByName(string portName) => Ports.FirstOrDefault(port => port.Name == portName);
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         IGisPurgeAll IGis.PurgeAll { get => default; }
         IPurgeWaitInterval IGis.PurgeWaitInterval { get => default; }
         void IGis.RetractAllNeedles() { }

@@ -28,7 +28,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public string Name { get; }
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         long ISinglePortGis.LifeTime { get => default; }
         long ISinglePortGis.ExpectedLifeTime { get => default; }
         IGisNeedle IGisPort.Needle { get => default; }

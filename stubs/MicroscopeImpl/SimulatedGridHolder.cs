@@ -39,7 +39,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public IList<IGrid> Grids { get; }
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         string IGridHolder.HolderSampleId { get => default; }
     }
 }

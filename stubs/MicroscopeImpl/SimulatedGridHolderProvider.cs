@@ -29,7 +29,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public List<IGridHolder> GetGridHoldersForHolder(string holderId) => gridHolders.FindAll(gridHolder => gridHolder.HolderId == holderId);
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         bool IIsAvailable.IsAvailable { get => default; }
     }
 }

@@ -37,7 +37,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public ISampleList Samples { get; }
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         bool IIsAvailable.IsAvailable { get => default; }
         bool IMultiSampleHolder2.CanHoldWafer { get => default; }
         bool IMultiSampleHolder2.CanFlipSamples { get => default; }

@@ -38,7 +38,7 @@ namespace Rendario.Applications.SAL.Microscope
 
         IEnumerator IEnumerable.GetEnumerator() => holders.GetEnumerator();
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         IHolderID IHolderList.HolderID { get => default; }
         IHolder IHolderList.this[int id] { get => default; }
         bool IHolderList.IsHolderIdValid(int id) => default;

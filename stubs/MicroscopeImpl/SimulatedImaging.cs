@@ -17,7 +17,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public IDetectorManager DetectorManager { get; } = new SimulatedDetectorManager();
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         IImageDataSourceManager IImaging.ImageDataSourceManager { get => default; }
         bool IImaging.IsPiaMixingAvailable { get => default; }
         IFastAcquireImage IImaging.FastAcquireImage { get => default; }

@@ -20,7 +20,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public string InstrumentServerVersion => ServerVersion.ToString();
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         string IInstrumentInfo.SystemType { get => default; }
         string IInstrumentInfo.ChamberType { get => default; }
         string IInstrumentInfo.DNumber { get => default; }

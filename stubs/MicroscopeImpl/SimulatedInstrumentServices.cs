@@ -13,7 +13,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public IInstrumentInfo InstrumentInfo { get; } = new SimulatedInstrumentInfo();
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         IInstrumentAlarmService IInstrumentServices.AlarmService { get => default; }
         ISystemStatus IInstrumentServices.SystemStatus { get => default; }
         IInstrumentSessionInfo IInstrumentServices.InstrumentSessionInfo { get => default; }

@@ -8,7 +8,7 @@ namespace Rendario.Applications.SAL.Microscope
     /// </summary>
     public class SimulatedInteriorExchangeLoader : IInternalExchangeHolderLoader
     {
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         bool IIsAvailable.IsAvailable { get => default; }
         IInitialize IInternalExchangeHolderLoader.Initialize { get => default; }
     }

@@ -17,7 +17,7 @@ namespace Rendario.Applications.SAL.Microscope
         {
         }
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         IIonTiltCorrection IIonBeam.TiltCorrection { get => default; }
         IIonFastMillMode IIonBeam.FastMillMode { get => default; }
         IFocusStabilizationEnabled IIonBeam.FocusStabilizationEnabled { get => default; }

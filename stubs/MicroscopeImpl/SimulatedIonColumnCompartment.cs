@@ -18,7 +18,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public string Name => "Ion column";
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         IIonColumnSourceCompartement IIonColumnCompartement.Source { get => default; }
         IIonColumnBottomCompartement IIonColumnCompartement.Bottom { get => default; }
         IVacuumCompartmentState IVacuumCompartment.State { get => default; }

@@ -32,7 +32,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public IInteriorExchange InteriorExchange { get; } = new SimulatedInteriorExchangeLoader();
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         bool IIsAvailable.IsAvailable { get => default; }
         ExchangeDeviceState IExchangeDevice.State { get => default; }
         IHint IHintable.Hint { get => default; }

@@ -18,7 +18,7 @@ namespace Rendario.Applications.SAL.Microscope
             yield return NavigationDevice.Compustage;
         }
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         IBulkStageNavigation INavigationDevices.BulkStage { get => default; }
         IRetractableCompustageNavigation INavigationDevices.RetractableCompustage { get => default; }
         ICompustageNavigation INavigationDevices.Compustage { get => default; }

@@ -18,7 +18,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public ISlicerKnifeAxis Knife { get; } = new SimulatedSlicerKnife();
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         ISlicerFeedAxis ISlicer.Feed { get => default; }
         void ISlicer.EnableDevice() { }
         void ISlicer.DisableDevice() { }

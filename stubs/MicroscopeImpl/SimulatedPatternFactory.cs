@@ -17,7 +17,7 @@ namespace Rendario.Applications.SAL.Microscope
         public IPatternLine CreateLine(BeamType beamType, IPatterningApplication patterningApplication, Point<Length> startPosition, Point<Length> endPosition, Length depth)
             => new SimulatedPatternLine { BeamType = beamType, PatterningApplication = patterningApplication, StartPosition = startPosition, EndPosition = endPosition, Depth = depth };
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         IPatternCircle IPatternFactory.CreateCircle(BeamType beamType, IPatterningApplication patterningApplication, Point<Length> centerLocation, Length outerDiameter, Length innerDiameter, Length depth) => default;
         IPatternRectangle IPatternFactory.CreateRectangle(BeamType beamType, IPatterningApplication patterningApplication, Point<Length> topLeft, Size<Length> size, Length depth) => default;
         IPatternRectangle IPatternFactory.CreateRectangle(BeamType beamType, IPatterningApplication patterningApplication, Point<Length> topLeft, Size<Length> size, Length depth, Angle rotation) => default;

@@ -46,7 +46,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public object Clone() => MemberwiseClone();
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         void IPattern.AddOffset(Length x, Length y) { }
         void IPattern.AddOffset(double x, double y) { }
         bool? IPattern.Enabled { get => default; set { } }

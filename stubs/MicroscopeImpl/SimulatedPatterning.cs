@@ -41,7 +41,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public IPatterningApplication GetPatterningApplicationByName(string applicationName) => PatterningApplications.FirstOrDefault(application => application.ApplicationName == applicationName);
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         IChargeControl IPatterning.ChargeControl { get => default; }
         IPatternSettings IPatterning.PatternSettings { get => default; }
         IISPI IPatterning.ISPI { get => default; }

@@ -22,7 +22,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public string ApplicationName { get; }
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         double IPatterningApplication.CorrectionFactor { get => default; set { } }
         string IPatterningApplication.GasType { get => default; }
     }

@@ -77,7 +77,7 @@ namespace Rendario.Applications.SAL.Microscope
             }
         }
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         PatterningEngineState IPatterningEngine.State { get => default; }
         PatterningMode IPatterningEngine.Mode { get => default; set { } }
         IPatterningWithDriftCorrection IPatterningEngine.DriftCorrectedMilling { get => default; }

@@ -21,7 +21,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public RetractableDeviceType DeviceType { get; }
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         void IRetractableDevice.Insert() { }
         void IRetractableDevice.Retract() { }
         IActualValue<RetractableDeviceState> IRetractableDevice.State { get => default; }

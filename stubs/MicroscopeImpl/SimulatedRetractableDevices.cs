@@ -24,7 +24,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public IStem4RetractableDevice GetStem4() => null;
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         bool IRetractableDeviceManager.Contains(RetractableDeviceType type) => default;
         IRetractableDevice IRetractableDeviceManager.this[RetractableDeviceType type] { get => default; }
     }

@@ -27,7 +27,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public int Index { get; }
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         SampleTrackingType IHolderSample.SampleTrackingType { get => default; }
         bool IHolderSample.IsActive { get => default; }
     }

@@ -37,7 +37,7 @@ namespace Rendario.Applications.SAL.Microscope
 
         IEnumerator IEnumerable.GetEnumerator() => samples.GetEnumerator();
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         IHolderSample IHolderSampleList.ActiveSample { get => default; set { } }
         int IHolderSampleList.Count { get => default; }
         void IHolderSampleList.SetActiveSample(string name) { }

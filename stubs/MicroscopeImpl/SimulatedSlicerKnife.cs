@@ -24,7 +24,7 @@ namespace Rendario.Applications.SAL.Microscope
             }
         }
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         void ISlicerKnifeAxis.MoveWithDesiredVelocity(Length position, Velocity velocity) { }
         event EventHandler<EventArgs<Length>> ISlicerAxis.PositionChanged { add { } remove { } }
         Length ISlicerAxis.Position { get => default; }

@@ -33,7 +33,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public IExchangeDevices ExchangeDevices { get; } = new SimulatedExchangeDevices(new SimulatedLoadLock("Load lock"));
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         bool ISpecimenExchange.LoadUnloadAllowed { get => default; }
         void ISpecimenExchange.Load() { }
         void ISpecimenExchange.Unload() { }

@@ -26,7 +26,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public IList<IServiceViewElement> Scheme { get; } = new List<IServiceViewElement> { new SimulatedVacuumGauge(), new SimulatedVacuumPump(), new SimulatedVacuumValve() };
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         IChamber IVacuum.Chamber { get => default; }
         IVacuumPressure IVacuum.VacuumPressure { get => default; }
         bool IIsAvailable.IsAvailable { get => default; }

@@ -13,7 +13,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public string Name => "Prevacuum pump";
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         IActualValue<bool> IVacuumPump.IsOn { get => default; }
     }
 }

@@ -14,7 +14,7 @@ namespace Rendario.Applications.SAL.Microscope
         /// </summary>
         public string Name => "Chamber valve";
 
-        // Members no job reaches.
+        // Members not simulated: they do nothing and return default values.
         IActualValue<VacuumValveState> IVacuumValve.State { get => default; }
         IAction IValve.Close { get => default; }
         IAction IValve.Open { get => default; }
