@@ -73,7 +73,7 @@ namespace Rendario.Applications.SAL.Tests.Remote
             Assert.Equal(PatternShapeTypeRemote.UnKnownPattern, RemoteSalDTO.GetPatternShape("Hexagon::4"));
             Assert.Equal(PatternShapeTypeRemote.UnKnownPattern, RemoteSalDTO.ConvertToPatternRemoteTypeEnum(new object()));
             Assert.Null(RemoteSalDTO.GetPatternID("Circle"));
-            Assert.Equal((PatternShapeTypeRemote.NoPatternFound, (string)null), RemoteSalDTO.GetPatternShapeAndFGPN(""));
+            Assert.Equal((PatternShapeTypeRemote.NoPatternFound, null), RemoteSalDTO.GetPatternShapeAndFGPN(""));
             Assert.Throws<FormatException>(() => RemoteSalDTO.GetPatternID("Circle::x"));
         }
 
@@ -127,7 +127,7 @@ namespace Rendario.Applications.SAL.Tests.Remote
                 new[] { (ServiceViewElementEnum.Gauge_Pressure, "Chamber gauge"), (ServiceViewElementEnum.Valve_Vacuum, "V1"), (ServiceViewElementEnum.General, "Panel") },
                 new[] { gauge, valve, element }.Select(e => RemoteSalDTO.ExtractServiceViewElementInfo(RemoteSalDTO.MakeServiceViewElementInfo(e))));
             Assert.Equal((ServiceViewElementEnum.Unknown, "x"), RemoteSalDTO.ExtractServiceViewElementInfo("Gizmo::x"));
-            Assert.Equal((ServiceViewElementEnum.NoElementFound, (string)null), RemoteSalDTO.ExtractServiceViewElementInfo(RemoteSalDTO.MakeServiceViewElementInfo(null)));
+            Assert.Equal((ServiceViewElementEnum.NoElementFound, null), RemoteSalDTO.ExtractServiceViewElementInfo(RemoteSalDTO.MakeServiceViewElementInfo(null)));
         }
 
         [Fact]
@@ -143,7 +143,7 @@ namespace Rendario.Applications.SAL.Tests.Remote
                 (VacuumCompartmentInterfaceEnum.A1Compartment_IonColumn, VacuumCompartmentType.UnControllable, "noName"),
                 RemoteSalDTO.ExtractVacuumCompartmentInfo(RemoteSalDTO.MakeVacuumCompartmentInfo(column)));
             Assert.Equal(VacuumCompartmentInterfaceEnum.Unknown, RemoteSalDTO.ExtractVacuumCompartmentInfo("A9::Controllable::x").Item1);
-            Assert.Equal((VacuumCompartmentInterfaceEnum.NoCompartmentFound, default(VacuumCompartmentType), (string)null), RemoteSalDTO.ExtractVacuumCompartmentInfo("A1Compartment::x"));
+            Assert.Equal((VacuumCompartmentInterfaceEnum.NoCompartmentFound, default(VacuumCompartmentType), null), RemoteSalDTO.ExtractVacuumCompartmentInfo("A1Compartment::x"));
         }
     }
 }

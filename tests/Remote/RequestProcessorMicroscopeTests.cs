@@ -175,7 +175,7 @@ namespace Rendario.Applications.SAL.Tests.Remote
         public void SpecimenExchangeKindsAnswerWithTheSimulatedInventory(PostInvokeProcessingEnum kind, string target, string member, string expected)
         {
             string getTarget = target.Split(new[] { FunctionGroupChaining.FGCSeparator }, StringSplitOptions.None).Last();
-            if (getTarget.StartsWith("+") && getTarget != "+" + member)
+            if (getTarget.StartsWith(FunctionGroupChaining.GetXYZTargetParameterSeparator) && getTarget != FunctionGroupChaining.GetXYZTargetParameterSeparator + member)
             {
                 Send(SpecimenExchangeRequest(getTarget.Substring(1)), target);      // the get-target request that caches the target
             }

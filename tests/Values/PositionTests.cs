@@ -54,7 +54,7 @@ namespace Rendario.Applications.SAL.Tests.Values
             Assert.Contains(Full(1e-3 + 1e-13, 0.2), new HashSet<Position> { first });
             Assert.False(first == Full(1.001e-3, 0.2));
             Assert.False(first == Full(1e-3, 0.3));
-            Assert.True(first.Equals((object)Full(1e-3, 0.2)));
+            Assert.True(first.Equals(Full(1e-3, 0.2)));
             Assert.False(first.Equals(new SlicerPosition(new Length(1), new Length(1))));
 
             var withoutBt = first;
