@@ -101,8 +101,7 @@ namespace Rendario.Applications.SAL.Remote
 
         public static void MapTypeAndAssemblyName(ref string assemblySimpleName, ref string typeName)
         {
-            string fullTypeName = typeName;
-            switch (fullTypeName)
+            switch (typeName)
             {
                 case "Rendario.Common.Quantities.PointDouble":
                     typeName = "System.Windows.Point";

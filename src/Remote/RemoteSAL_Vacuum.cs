@@ -54,13 +54,13 @@ namespace Rendario.Applications.SAL.Remote
             {
                 //Some quantity has been sent in
                 //split apart using the known secondary fields separator (::)
-                string[] compartmentInfo = serviceViewElementInfo.Split(ArraySecondaryStringFieldsSeparators, StringSplitOptions.None);
+                string[] serviceViewElementInfoParts = serviceViewElementInfo.Split(ArraySecondaryStringFieldsSeparators, StringSplitOptions.None);
                 // Exactly two parts are required; otherwise the result stays at NoElementFound
                 // with a null name.
-                if (compartmentInfo.Length == 2)
+                if (serviceViewElementInfoParts.Length == 2)
                 {
-                    sEnum = StringToServiceElementTypeEnum(compartmentInfo[0]);
-                    name = compartmentInfo[1];
+                    sEnum = StringToServiceElementTypeEnum(serviceViewElementInfoParts[0]);
+                    name = serviceViewElementInfoParts[1];
                 }
             }
             return (sEnum, name);

@@ -20,8 +20,7 @@ namespace Rendario.Applications.SAL.Remote
             // The two name fields start as empty strings rather than null so IsValid accepts an
             // untouched request, and the lists exist so later Add calls never meet a null
             // collection.
-            MethodRequest request = new MethodRequest() { MethodName = methodName, MethodType = methodTypeEnum, ToStringMethodName = "", DeclaringTypeFullName = "", MethodParameters = new List<ParameterTypeDescription>(), GenericTypeArguments = new List<string>(), IsGenericMethod = false };
-            return request;
+            return new MethodRequest() { MethodName = methodName, MethodType = methodTypeEnum, ToStringMethodName = "", DeclaringTypeFullName = "", MethodParameters = new List<ParameterTypeDescription>(), GenericTypeArguments = new List<string>(), IsGenericMethod = false };
         }
 
         /// <summary>

@@ -204,7 +204,7 @@ namespace Rendario.Applications.SAL.Remote
                                 rpAddedPatternsByID[(int)invocationRetObj] = addedPattern;
                             }
 
-                            mRet = ResponseCreator.CreateResponse(invocationRetObjType, (object)(int)invocationRetObj);
+                            mRet = ResponseCreator.CreateResponse(invocationRetObjType, (int)invocationRetObj);
                         }
                     }
                     else
@@ -382,7 +382,7 @@ namespace Rendario.Applications.SAL.Remote
                     if (invocationRetObj != null && invocationRetObj is List<IGridHolder>)
                     {
                         List<IGridHolder> gridHolders = (List<IGridHolder>)invocationRetObj;
-                        mRet = ResponseCreator.CreateResponse(typeof(int), (int)gridHolders.Count);
+                        mRet = ResponseCreator.CreateResponse(typeof(int), gridHolders.Count);
                     }
                     break;
 
@@ -514,9 +514,7 @@ namespace Rendario.Applications.SAL.Remote
                 }
             }
 
-            MethodResponse response = ResponseCreator.CreateResponse(infoSetList.GetType(), infoSetList);
-
-            return response;
+            return ResponseCreator.CreateResponse(infoSetList.GetType(), infoSetList);
         }
 
         private MethodResponse ComposeResponseForYieldReturnList<TItem>(Object invocationRetObj, string yieldTypeName)
@@ -527,9 +525,7 @@ namespace Rendario.Applications.SAL.Remote
                 infoSetList = ((IEnumerable<TItem>)invocationRetObj).ToList();
             }
 
-            MethodResponse response = ResponseCreator.CreateResponse(infoSetList.GetType(), infoSetList);
-
-            return response;
+            return ResponseCreator.CreateResponse(infoSetList.GetType(), infoSetList);
         }
 
         private String ExtractPatterningApplicationInfo(object wrappedPatterningApplication)
@@ -645,10 +641,10 @@ namespace Rendario.Applications.SAL.Remote
 
         #region Process Method MethodResponse
 
-        private MethodResponse ExtendMethodResponseWithRefParameters(MethodResponse methodResponseStepOne, ParameterTypeDescription[] requestParameters, Object[] argValuesReturned, bool needsSalTypes = true)
+        private MethodResponse ExtendMethodResponseWithRefParameters(MethodResponse methodResponse, ParameterTypeDescription[] requestParameters, Object[] argValuesReturned, bool needsSalTypes = true)
         {
-            ResponseCreator.AddRefOutValuesToResponse(methodResponseStepOne, requestParameters, argValuesReturned, needsSalTypes);
-            return methodResponseStepOne;
+            ResponseCreator.AddRefOutValuesToResponse(methodResponse, requestParameters, argValuesReturned, needsSalTypes);
+            return methodResponse;
         }
 
         #endregion Process Method MethodResponse
@@ -674,8 +670,7 @@ namespace Rendario.Applications.SAL.Remote
                 if (functionGroupAccessorInfo != null)
                 {
                     object[] functionGroupArgValues = null;
-                    String versionString = XtVersion;
-                    Object getFunctionGroup = MethodReflection.InvokeMethod(functionGroupAccessorInfo, facadeType, facade, ref functionGroupArgValues, versionString);
+                    Object getFunctionGroup = MethodReflection.InvokeMethod(functionGroupAccessorInfo, facadeType, facade, ref functionGroupArgValues, XtVersion);
                     ret = rpMicroscopeInterface.GetFunctionGroupForReflection(getFunctionGroup);
                     rpMicroscopeFunctionGroupTargets[functionGroupPropertyName] = ret;
                 }

@@ -444,10 +444,8 @@ namespace Rendario.Applications.SAL.Remote
             {
                 (MethodInfo methodInfo, Object[] argValues, Object returnValue) = GetMethodAndInvoke(clientID, request, targetType, targetInstance, needsSalTypes);
 
-                MethodResponse mResponseStep1 = PrepareMethodResponseOnReturnObject(clientID, returnValue, request.ToStringMethodName, methodInfo.ReturnType, request.MethodName);   //PatternShape needs Id of IPattern interface object
-                MethodResponse mResponseStep2 = ExtendMethodResponseWithRefParameters(mResponseStep1, request.MethodParameters.ToArray(), argValues, needsSalTypes);
-
-                return mResponseStep2;
+                MethodResponse methodResponse = PrepareMethodResponseOnReturnObject(clientID, returnValue, request.ToStringMethodName, methodInfo.ReturnType, request.MethodName);   //PatternShape needs Id of IPattern interface object
+                return ExtendMethodResponseWithRefParameters(methodResponse, request.MethodParameters.ToArray(), argValues, needsSalTypes);
             }
             catch (Exception e)
             {
@@ -546,8 +544,7 @@ namespace Rendario.Applications.SAL.Remote
         {
             if (methodRequest == null)
             {
-                Exception nullException = new Exception("Method request is null");
-                return (-1, nullException);
+                return (-1, new Exception("Method request is null"));
             }
 
             try
@@ -630,8 +627,7 @@ namespace Rendario.Applications.SAL.Remote
                     }
                     else if (!ReplaceParametersAsNeeded(clientID, param, idx, ref argValues))      //needs special handling beyond the below
                     {
-                        Object instance = ParameterInspection.DeserializeInstance(param.InstanceValue, foundArgTypes[idx], param.TypeFullName);
-                        argValues[idx] = instance;
+                        argValues[idx] = ParameterInspection.DeserializeInstance(param.InstanceValue, foundArgTypes[idx], param.TypeFullName);
                     }
                     idx++;
                 }
@@ -925,9 +921,9 @@ namespace Rendario.Applications.SAL.Remote
                         if (getPattern != null)
                         {
                             String enginePatternSlashIndexName = FunctionGroupChaining.GetKeyForIndexedTargetInList(enumerableTargetFunctionGroupChainingName, idx++);
-                            IPattern wrappedPattern = rpMicroscopeInterface.GetFunctionGroupForReflection(getPattern) as IPattern;
+                            IPattern unwrappedPattern = rpMicroscopeInterface.GetFunctionGroupForReflection(getPattern) as IPattern;
 
-                            rpEngineGetAllPatterns[enginePatternSlashIndexName] = wrappedPattern;
+                            rpEngineGetAllPatterns[enginePatternSlashIndexName] = unwrappedPattern;
                         }
                     }
                 }
@@ -956,16 +952,16 @@ namespace Rendario.Applications.SAL.Remote
                     foreach (IHolderSample holderSample in holderSamples)
                     {
                         String holderSampleSlashIndexName = FunctionGroupChaining.GetKeyForIndexedTargetInList(enumerableTargetFunctionGroupChainingName, idx++);
-                        IHolderSample wrappedHolderSample = rpMicroscopeInterface.GetFunctionGroupForReflection(holderSample) as IHolderSample;
+                        IHolderSample unwrappedHolderSample = rpMicroscopeInterface.GetFunctionGroupForReflection(holderSample) as IHolderSample;
                         if (isCurrentHolderSamples)
                         {
-                            rpSpecimenExchangeCurrentHolderSamples[holderSampleSlashIndexName] = wrappedHolderSample;
+                            rpSpecimenExchangeCurrentHolderSamples[holderSampleSlashIndexName] = unwrappedHolderSample;
                         }
                         else
                         {
-                            rpChainedTargets[holderSampleSlashIndexName] = wrappedHolderSample;
+                            rpChainedTargets[holderSampleSlashIndexName] = unwrappedHolderSample;
                         }
-                        CacheHolderSampleByNameAndHolderID(holderID, wrappedHolderSample);
+                        CacheHolderSampleByNameAndHolderID(holderID, unwrappedHolderSample);
                     }
                 }
             }

@@ -138,8 +138,7 @@ namespace Rendario.Applications.SAL.Remote
         private static MethodResponse CreateReturnResponse(object retObject)
         {
             var response = new MethodResponse();
-            TypeDescription type = new TypeDescription(retObject);
-            response.Return = type;
+            response.Return = new TypeDescription(retObject);
             response.RefParameters = new List<RefParameterResponseDescription>();
             return response;
         }
@@ -152,8 +151,7 @@ namespace Rendario.Applications.SAL.Remote
         private static MethodResponse CreateReturnNullResponse(Type retType)
         {
             var response = new MethodResponse();
-            TypeDescription type = new TypeDescription(retType, null);
-            response.Return = type;
+            response.Return = new TypeDescription(retType, null);
             response.RefParameters = new List<RefParameterResponseDescription>();
             return response;
         }
@@ -167,8 +165,7 @@ namespace Rendario.Applications.SAL.Remote
         private static MethodResponse CreateReturnNullableResponse(Type nullableType, object retObject)
         {
             var response = new MethodResponse();
-            TypeDescription type = new TypeDescription(nullableType, retObject);
-            response.Return = type;
+            response.Return = new TypeDescription(nullableType, retObject);
             response.RefParameters = new List<RefParameterResponseDescription>();
             return response;
         }

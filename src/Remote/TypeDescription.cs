@@ -50,20 +50,16 @@ namespace Rendario.Applications.SAL.Remote
 
                 if(aType == typeof(System.Version))
                 {
-                    (string, bool) verSerializeResult = VersionConverter.SerializeSystemVersionIfNeeded(instanceValue, aType);
-
-                    InstanceValue = verSerializeResult.Item1;
+                    InstanceValue = VersionConverter.SerializeSystemVersionIfNeeded(instanceValue, aType).Item1;
                 }
                 else
                 { 
                
                     var quantitiesSerializeResult = QuantitiesConstruction.SerializeQuantityIfNeeded(instanceValue, aType);
 
-                    string instanceValueStr = quantitiesSerializeResult.Item1;
-
                     if (quantitiesSerializeResult.Item2)
                     {
-                        InstanceValue = instanceValueStr;
+                        InstanceValue = quantitiesSerializeResult.Item1;
                     }
                     else
                     {

@@ -30,9 +30,7 @@ namespace Rendario.Applications.SAL.RemoteMicroscopeRequest.Converters
                 return true;
             }
 
-            bool isQuantitiesToDeserialize = IsGenericQuantitiesToDeserialize(toType, out var toType3);
-            toType2 = toType3;
-            return isQuantitiesToDeserialize;
+            return IsGenericQuantitiesToDeserialize(toType, out toType2);
         }
 
         /// <summary>
@@ -235,13 +233,13 @@ namespace Rendario.Applications.SAL.RemoteMicroscopeRequest.Converters
             {
 
                 var innerQuantityList = new List<object>();
-                var innerType2 = innerQuantityType.GetGenericArguments()[0];
+                var pointQuantityType = innerQuantityType.GetGenericArguments()[0];
                 foreach (var minMax in genericLimitTypeFieldsRegExpresion.Matches(serializedGenericLimitQuantity))
                 {
                     // Keeps the text after the first colon. A point string that contains its own
                     // colons would be cut short.
                     string serializedLimitPoint = minMax.ToString().Split(':')[1];
-                    object recreatedPoint = typeof(QuantitiesConstruction).GetMethod(nameof(ConstructGenericQuantity)).MakeGenericMethod(innerType2).Invoke(null, new object[] { innerQuantityType, serializedLimitPoint });
+                    object recreatedPoint = typeof(QuantitiesConstruction).GetMethod(nameof(ConstructGenericQuantity)).MakeGenericMethod(pointQuantityType).Invoke(null, new object[] { innerQuantityType, serializedLimitPoint });
                     if (recreatedPoint != null)
                     {
                         innerQuantityList.Add(recreatedPoint);

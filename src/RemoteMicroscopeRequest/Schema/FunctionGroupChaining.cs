@@ -104,8 +104,7 @@ namespace Rendario.Applications.SAL.RemoteMicroscopeRequest.Schema
         /// <returns></returns>
         public static string GetKeyForIndexedTargetInList(string keyForParentList, int index)
         {
-            var separator = keyForParentList + IndexSeparator;
-            return String.Format("{0}{1}", separator, index);
+            return String.Format("{0}{1}", keyForParentList + IndexSeparator, index);
         }
 
         /// <summary>
@@ -117,8 +116,7 @@ namespace Rendario.Applications.SAL.RemoteMicroscopeRequest.Schema
         /// <returns></returns>
         public static string GetIDKeyForTargetInList(string keyForParentList, int id)
         {
-            var separator = keyForParentList + GeneralIDSeparator;
-            return string.Format("{0}{1}", separator, id);
+            return string.Format("{0}{1}", keyForParentList + GeneralIDSeparator, id);
         }
 
         /// <summary>
@@ -129,7 +127,7 @@ namespace Rendario.Applications.SAL.RemoteMicroscopeRequest.Schema
         {
             if (parameterObject == null)
             {
-                return GetXYZTargetParameterSeparator + "null";
+                return GetXYZTargetParameterSeparator + NullParameterSubstitute;
             }
 
             StringBuilder xyzTargetKey = new StringBuilder(GetXYZTargetParameterSeparator);
@@ -144,7 +142,7 @@ namespace Rendario.Applications.SAL.RemoteMicroscopeRequest.Schema
                     elementSeparator = ", ";
                     if (value == null)
                     {
-                        xyzTargetKey.Append("null");
+                        xyzTargetKey.Append(NullParameterSubstitute);
                     }
                     else if (value.GetType() == typeof(string) && (string)value == string.Empty)
                     {
