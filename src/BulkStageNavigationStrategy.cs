@@ -138,7 +138,7 @@ namespace Rendario.Applications.SAL
         {
             // Bulk defaults differ from compustage: no beam-shift compensation, and the ion beam
             // is blanked during moves.
-            CompensatePrecisionUsingBeamShift = false; ;
+            CompensatePrecisionUsingBeamShift = false;
             ResetBeamShiftToZero = false;
             BlankEBeamDuringMove = false;
             BlankIBeamDuringMove = true;

@@ -238,8 +238,7 @@ namespace Rendario.Applications.SAL
                 // parameterless constructor otherwise.
                 if (configuration != null)
                 {
-                    object[] arguments = new object[]{ configuration };
-                    microscopeImplInstance = Activator.CreateInstance(microscopeType, arguments);
+                    microscopeImplInstance = Activator.CreateInstance(microscopeType, new object[]{ configuration });
                 }
                 else
                 {
@@ -462,23 +461,22 @@ namespace Rendario.Applications.SAL
                 // Chooses the Sal-xT* folder whose version is numerically closest to the installed
                 // library. For example, installed 9.5 picks Sal-xT9_6x (9.6) over Sal-xT9_3x
                 // (9.3).
-                var closestVersion = Int64.MaxValue;
+                var smallestVersionDifference = Int64.MaxValue;
                 string retVal = iterInstallationPath;
 
                 foreach (string iterSalDirectory in Directory.GetDirectories(combinedAssemblyDirectory, "Sal-xT*"))
                 {
-                    var salDirectoryVersion = iterSalDirectory;
-                    var decimalDirectorySalVersion = VersionString2Decimal(DirectoryName2SalVersion(Path.GetFileName(salDirectoryVersion)));
+                    var decimalDirectorySalVersion = VersionString2Decimal(DirectoryName2SalVersion(Path.GetFileName(iterSalDirectory)));
                     // Folders whose names do not parse, and the offline folder, give 0 and are
                     // skipped.
                     if (decimalDirectorySalVersion != 0)
                     {
-                        var fabs = Math.Abs(installedFileVersion - decimalDirectorySalVersion);
+                        var versionDifference = Math.Abs(installedFileVersion - decimalDirectorySalVersion);
 
-                        if (fabs < closestVersion)
+                        if (versionDifference < smallestVersionDifference)
                         {
-                            closestVersion = fabs;
-                            retVal = salDirectoryVersion;
+                            smallestVersionDifference = versionDifference;
+                            retVal = iterSalDirectory;
                         }
                     }
                 }
@@ -543,12 +541,12 @@ namespace Rendario.Applications.SAL
             // reaches 0.
             var retVal = 0L;
             var versions = version.Split('.');
-            var mapping = 1000000000000000L;
+            var partFactor = 1000000000000000L;
             foreach (var iterString in versions)
             {
                 if (Int64.TryParse(iterString, out var val))
-                    retVal += (val * mapping);
-                mapping /= 100000;
+                    retVal += (val * partFactor);
+                partFactor /= 100000;
             }
             return retVal;
         }

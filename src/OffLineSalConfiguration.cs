@@ -66,9 +66,7 @@ namespace Rendario.Applications.SAL
 
             // The path is resolved next to the executing assembly rather than the current working
             // directory. The file must be deployed beside the DLL.
-            string fileName = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location),"OffLineiFastConfiguration.config");
-
-            return OpenOfflineConfiguration(fileName);
+            return OpenOfflineConfiguration(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location),"OffLineiFastConfiguration.config"));
         }
 
         /// <summary>

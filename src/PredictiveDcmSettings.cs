@@ -135,7 +135,7 @@ namespace Rendario.Applications.SAL
         public object Clone()
         {
             // Every field is a value type, so the memberwise copy is independent of the original.
-            return (PredictiveDcmSettings)MemberwiseClone();
+            return MemberwiseClone();
         }
     }
 }

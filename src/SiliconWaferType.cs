@@ -23,7 +23,6 @@ namespace Rendario.Applications.SAL
         public SiliconWaferType()
         {
             WaferShape = WaferShape.Unknown;
-             WaferShape = WaferShape.Unknown;
         }
 
         /// <summary>
@@ -34,7 +33,6 @@ namespace Rendario.Applications.SAL
         /// </summary>
         public SiliconWaferType(string str)
         {
-            WaferShape = WaferShape.Unknown;
             WaferShape = WaferShape.Unknown;
             str = str.ToLower();
             if (str.Contains("full")) WaferShape = WaferShape.Full;
@@ -128,12 +126,12 @@ namespace Rendario.Applications.SAL
     {
         private SiliconWaferType waferType;
 
-        internal CorrectWaferQuery(SiliconWaferType str)
+        internal CorrectWaferQuery(SiliconWaferType waferType)
         {
-            this.waferType = str;
+            this.waferType = waferType;
         }
 
-        public static implicit operator bool(CorrectWaferQuery wrongWaferQuery)
+        public static implicit operator bool(CorrectWaferQuery correctWaferQuery)
         {
             return true;
         }
